@@ -1,0 +1,7 @@
+namespace WindowsFormsApplication1
+{
+    /// <summary>
+    /// Parameterless callback with no return value.
+    /// </summary>
+    public delegate void EventTask();
+}
