@@ -6,6 +6,8 @@ using System.IO;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
 
 namespace BMS_TOOL
 {
@@ -467,7 +469,7 @@ namespace BMS_TOOL
                 List<int> col_length = new List<int>();
                 for(int i=0; i < column_count; i++)
                 {
-                    col_length.Add(sheet.GetColumnWidth(i));
+                    col_length.Add((int)sheet.GetColumnWidth(i));
                 }
                 for (int i = 0;  i< list.Count; i++)
                 {
@@ -538,7 +540,7 @@ namespace BMS_TOOL
                 List<int> col_length = new List<int>();
                 for (int i = 0; i < column_count; i++)
                 {
-                    col_length.Add(sheet.GetColumnWidth(i));
+                    col_length.Add((int)sheet.GetColumnWidth(i));
                 }
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {

@@ -1,5 +1,3 @@
-using BMS_TOOL.Calib;
-using BMS_TOOL.CAN_Report;
 using csv;
 using System;
 using System.IO.Ports;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using SunnyUI;
 using Microsoft.VisualBasic;
 
 namespace BMS_TOOL

@@ -5,7 +5,6 @@ using System.IO;          //对文件操作
 using System.Net;         //用于网络通讯
 using System.Net.Sockets; //用于网络通讯
 using System.Threading;
-using SunnyUI;
 
 namespace BMS_TOOL
 {

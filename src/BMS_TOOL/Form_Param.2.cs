@@ -1,4 +1,3 @@
-using SunnyUI;
 using System;
 using System.Drawing.Drawing2D;
 using System.IO;
@@ -162,7 +161,7 @@ namespace BMS_TOOL
                 {
                     this.Invoke(new EventHandler((sender, args) =>
                     {
-                        MessageBox.Show(BMS_TOOL.csv.Language.GetLanguage("导入参数异常"));
+                        MessageBox.Show(csv.Language.GetLanguage("导入参数异常"));
                     }));
                 }
             };
@@ -401,7 +400,7 @@ namespace BMS_TOOL
                     {
                         // This handler reports a bad NTC value to the user, while the other bit
                         // fields just clear their boxes.
-                        MessageBox.Show(BMS_TOOL.csv.Language.GetLanguage("NTC设置异常"));
+                        MessageBox.Show(csv.Language.GetLanguage("NTC设置异常"));
                     }
                 }
             }

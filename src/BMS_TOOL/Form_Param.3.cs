@@ -6,8 +6,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.HPSF;
 using NPOI.POIFS.FileSystem;
 using NPOI.SS.UserModel;
-using Lextm.SharpSnmpLib;
-using Lextm.SharpSnmpLib.Messaging;
 using System.Security.Principal;
 using System.Net.Sockets;
 using Microsoft.VisualBasic;

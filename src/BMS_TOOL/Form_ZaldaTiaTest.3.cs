@@ -12,7 +12,6 @@ using NPOI.XSSF.UserModel;
 using System.Data.SqlClient;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using BMS_TOOL.WelletraBms.Test;
 using Microsoft.VisualBasic;
 
 using Formatting = Newtonsoft.Json.Formatting;

@@ -1,4 +1,3 @@
-using SunnyUI;
 namespace BMS_TOOL
 {
     partial class Form_ZaldaTiaTest
@@ -23,6 +22,8 @@ namespace BMS_TOOL
 
         #region Windows 窗体设计器生成的代码
 
+        // 布局以 Form_ZaldaTiaTest.2.Designer.cs 为准（InitInterface 的坐标、结果列可见），此版不参与编译
+#if ZALDATIA_DESIGNER_V1
         /// <summary>
         /// 设计器支持所需的方法 - 不要修改
         /// 使用代码编辑器修改此方法的内容。
@@ -610,6 +611,7 @@ namespace BMS_TOOL
             this.ResumeLayout(false);
 
         }
+#endif
 
 		#endregion
 		private System.Windows.Forms.ProgressBar progressBar_dtu_info;

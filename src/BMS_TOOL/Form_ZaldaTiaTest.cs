@@ -8,7 +8,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
-using SunnyUI;
 using WindowsFormsApplication1;
 
 namespace BMS_TOOL

@@ -1,6 +1,4 @@
-using BMS_TOOL.Command;
 using NPOI.SS.Formula;
-using SunnyUI;
 using System;
 using System.Collections.Generic;
 

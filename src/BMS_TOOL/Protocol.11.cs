@@ -1,4 +1,3 @@
-using csdev;
 using System;
 using System.Data;
 

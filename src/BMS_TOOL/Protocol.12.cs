@@ -6,7 +6,7 @@ using WindowsFormsApplication1;
 
 namespace BMS_TOOL
 {
-    class Protocol
+    partial class Protocol
     {
         /// <summary>
         /// Decodes one stored history record from the DM layout into History.Data, starting at

@@ -3,7 +3,6 @@ using System.Net.Sockets;
 using System.Collections.Concurrent;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
-using SunnyUI;
 
 namespace BMS_TOOL
 {

@@ -7,7 +7,7 @@ using static WindowsFormsApplication1.SyvivioCmd;
 
 namespace BMS_TOOL
 {
-    class Protocol
+    partial class Protocol
     {   //    获取版本号
         /// <summary>
         /// Fields are blanked first so that a failed or partial read leaves no stale values from an
@@ -477,7 +477,7 @@ namespace BMS_TOOL
             // The 50 ms pauses space out the consecutive requests on the link.
             Thread.Sleep(50);
 
-            args = WindowsFormsApplication1.SyvivioCmd.SendCommandGetParam(pack_addr, 0xB4, 0x02, 300);
+            args = SendCommandGetParam(pack_addr, 0xB4, 0x02, 300);
             if (args.Item1 && (args.Item2 == 0))
             {
                 int i, j = 0;
@@ -510,7 +510,7 @@ namespace BMS_TOOL
                 return false;
             }
             Thread.Sleep(50);
-            args = WindowsFormsApplication1.SyvivioCmd.SendCommandGetParam(pack_addr, 0x64, 0x01, 300);
+            args = SendCommandGetParam(pack_addr, 0x64, 0x01, 300);
             if (args.Item1 && (args.Item2 == 0))
             {
                 // The value is in hundredths, so 0x2710 (10000) gives an FCC of 100.0.

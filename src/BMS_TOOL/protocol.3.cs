@@ -37,7 +37,7 @@ namespace BMS_TOOL
         }
 
         public static Tuple<bool, byte, byte[]> SendCommandGetParam(int addr, int index, int num, int delay,
-            int try_cnt)
+            int try_cnt = 3)
         {
             byte[] arr1 = new byte[0];
             Tuple<bool, byte, byte[]> ret = new Tuple<bool, byte, byte[]>(false, 0, arr1);
@@ -79,7 +79,7 @@ namespace BMS_TOOL
         }
 
         public static Tuple<bool, byte, byte[]> SendCommandGetByte(int addr, int index, int num, int delay,
-            int try_cnt)
+            int try_cnt = 3)
         {
             byte[] arr1 = new byte[0];
             Tuple<bool, byte, byte[]> ret = new Tuple<bool, byte, byte[]>(false, 0, arr1);

@@ -206,7 +206,7 @@ namespace WindowsFormsApplication1
             }
             else
             {
-                ProjectInfo.Enroll = EnumEnroll.DISENABLE;
+                ProjectInfo.Enroll = EnumEnroll.DISABLE;
             }
             #endregion
 
@@ -270,6 +270,8 @@ namespace WindowsFormsApplication1
             form = this;
             Language.Init_Language_Pack();
             InitEnroll();
+            // 先读设置，串口对话框以保存的串口为默认值，打开的串口在关闭时保存
+            InitSetting();
             // This runs modally inside the constructor, so the main window is not shown until the
             // user closes the port dialog.
             FormCommTool.ShowDialog();
@@ -278,7 +280,6 @@ namespace WindowsFormsApplication1
             // controls that CheckAllCtrls has queued, and that includes the controls of the
             // embedded page forms.
             InitControl();
-            InitSetting();
             InitEventHandle();
             InitMode();
             InitLanguage();

@@ -24,7 +24,7 @@ namespace WindowsFormsApplication1
         /// <param name="delay">超时时间</param>
         /// <param name="try_cnt">重试次数</param>
         /// <returns>(ok 是否正确 响应码 数据)</returns>
-        public static Tuple<bool, byte, byte[]> SendCommand(int addr, byte cmd, byte[] arr, int rev_len, int delay, int try_cnt)
+        public static Tuple<bool, byte, byte[]> SendCommand(int addr, byte cmd, byte[] arr, int rev_len, int delay = 300, int try_cnt = 3)
         {
             // On any failure the result is (false, 0, empty array), never null.
             byte[] data1 = new byte[0];

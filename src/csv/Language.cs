@@ -22,7 +22,7 @@ namespace csv
         /// </summary>
         public static void Init_Language_Pack()
         {
-            string path = Application.StartupPath + "\\" + "Language_Pack.csv";
+            string path = Path.Combine(Application.StartupPath, "Language_Pack.csv");
 
             if (!File.Exists(path))
             {

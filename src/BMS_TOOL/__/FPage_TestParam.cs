@@ -1,4 +1,3 @@
-using ProgressBar_New;
 using Sunny.UI;
 using System;
 using System.IO;
