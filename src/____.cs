@@ -534,10 +534,10 @@ public class SerialHelper
 
             byte[] re_byte = StrToHexByte(re_str);
             // Collects anything that arrived after the in-loop read and appends it after those
-            // bytes.
+            // bytes. With nothing pending no read is made (Mono blocks on a zero-byte read).
             cur_m_bytes = SerialHelper.serial_port.BytesToRead;
             byte[] arry_Msg = new byte[cur_m_bytes];
-            SerialHelper.serial_port.Read(arry_Msg, 0, cur_m_bytes);
+            if (cur_m_bytes > 0) SerialHelper.serial_port.Read(arry_Msg, 0, cur_m_bytes);
             //取两流的和给byte
             byte[] re_byte_add = new byte[re_byte.Length + arry_Msg.Length];
             for (int i = 0; i < re_byte_add.Length; i++)

@@ -35,6 +35,24 @@ namespace BMS_TOOL.Tests
         }
 
         [Fact]
+        public void EnrollDialogRefusesExpiredCode()
+        {
+            PublicTask.Init();
+            csv.Language.Init_Language_Pack();
+            csv.Language.SelectLanguage = csv.LanguageEnum.CHINESE;
+            var enroll = Ui.Page(() => new Form_Enroll());
+            Ui.TakeMessages();
+            Ui.Run(() =>
+            {
+                enroll.Controls.Find("textBox_company", true)[0].Text = "caltalio";
+                enroll.Controls.Find("textBox_password", true)[0].Text = ExpiredCode;
+                ((Button)enroll.Controls.Find("button_ok", true)[0]).PerformClick();
+            });
+            Assert.True(Ui.WaitMessage("密码错误"));
+            Assert.False(Form_Enroll.EnrollOK);
+        }
+
+        [Fact]
         public void EnrollmentIsEnforcedForThisBuild()
         {
             Assert.Equal(EnumProjectName.ZALDATIA_HD_PROJECT, ProjectInfo.Name);
