@@ -76,18 +76,26 @@ namespace BMS_TOOL.Tests
         public void PageLoopTakesTokenAndHandsItBack()
         {
             var page = new Form_History();
-            ThreadTask.ListTask.Clear();
-            ThreadTask.ListTask.Add(new ThreadTask.TaskType { Name = "Form1", Priority = 0 });
-            ThreadTask.ListTask.Add(new ThreadTask.TaskType { Name = page.Name, Priority = 2 });
-            ThreadTask.Init();
-            ThreadTask.SetTask(page.Name);
-            ThreadTask.Schedules();
-            Assert.True(ThreadTask.CheckTask("Form_History"));
-            page.FormInit();
-            var watch = Stopwatch.StartNew();
-            while (!ThreadTask.CheckTask("Form1") && watch.ElapsedMilliseconds < 3000)
-                Thread.Sleep(10);
-            Assert.True(ThreadTask.CheckTask("Form1"));
+            Ui.Paused = true;
+            try
+            {
+                ThreadTask.ListTask.Clear();
+                ThreadTask.ListTask.Add(new ThreadTask.TaskType { Name = "Form1", Priority = 0 });
+                ThreadTask.ListTask.Add(new ThreadTask.TaskType { Name = page.Name, Priority = 2 });
+                ThreadTask.Init();
+                ThreadTask.SetTask(page.Name);
+                ThreadTask.Schedules();
+                Assert.True(ThreadTask.CheckTask("Form_History"));
+                page.FormInit();
+                var watch = Stopwatch.StartNew();
+                while (!ThreadTask.CheckTask("Form1") && watch.ElapsedMilliseconds < 3000)
+                    Thread.Sleep(10);
+                Assert.True(ThreadTask.CheckTask("Form1"));
+            }
+            finally
+            {
+                Ui.Paused = false;
+            }
         }
 
         [Fact]

@@ -19,6 +19,11 @@ namespace BMS_TOOL.Tests
 
         static readonly object gate = new object();
 
+        /// <summary>
+        /// 暂停代替 Form1 的调度（测试自己调度时）
+        /// </summary>
+        public static volatile bool Paused;
+
         // 不用静态构造函数：界面线程访问本类的静态字段时会等静态构造函数结束而死锁
         static void Start()
         {
@@ -41,7 +46,7 @@ namespace BMS_TOOL.Tests
             {
                 while (true)
                 {
-                    if (ThreadTask.ListTask.Count > 0 && ThreadTask.CheckTask("Form1"))
+                    if (!Paused && ThreadTask.ListTask.Count > 0 && ThreadTask.CheckTask("Form1"))
                         ThreadTask.Schedules();
                     Thread.Sleep(20);
                 }
