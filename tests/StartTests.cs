@@ -75,7 +75,7 @@ namespace BMS_TOOL.Tests
         [Fact]
         public void PageLoopTakesTokenAndHandsItBack()
         {
-            var page = new Form_History();
+            var page = Ui.Page(() => new Form_Parallel());
             Ui.Paused = true;
             try
             {
@@ -85,8 +85,8 @@ namespace BMS_TOOL.Tests
                 ThreadTask.Init();
                 ThreadTask.SetTask(page.Name);
                 ThreadTask.Schedules();
-                Assert.True(ThreadTask.CheckTask("Form_History"));
-                page.FormInit();
+                Assert.True(ThreadTask.CheckTask("Form_Parallel"));
+                Ui.Run(page.FormInit);
                 var watch = Stopwatch.StartNew();
                 while (!ThreadTask.CheckTask("Form1") && watch.ElapsedMilliseconds < 3000)
                     Thread.Sleep(10);
