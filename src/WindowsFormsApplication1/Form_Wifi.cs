@@ -6,7 +6,7 @@ using BMS_TOOL;
 namespace WindowsFormsApplication1
 {
     /// <summary>
-    /// WIFI界面
+    /// WIFI界面：Wifi/蓝牙模块信息
     /// </summary>
     public partial class Form_Wifi : Form
     {
@@ -14,6 +14,14 @@ namespace WindowsFormsApplication1
         /// 页面后台线程
         /// </summary>
         private Thread Thread_Main;
+
+        /// <summary>
+        /// 页面任务（按键置位，后台线程执行后清除）
+        /// </summary>
+        public class Task
+        {
+            public static bool IsReadWifi = false;
+        }
 
         public Form_Wifi()
         {
@@ -26,7 +34,18 @@ namespace WindowsFormsApplication1
         /// </summary>
         public void FormInit()
         {
+            InitEventHandle();
             InitThread();
+        }
+        #endregion
+
+        #region 初始化
+        ///<summary>
+        /// 初始化事件
+        ///</summary>
+        private void InitEventHandle()
+        {
+            button_ReadWifi.Click += button_ReadWifi_Click;
         }
         #endregion
 
@@ -44,6 +63,51 @@ namespace WindowsFormsApplication1
         }
         #endregion
 
+        #region"事件处理"
+        ///<summary>
+        /// 读取Wifi模块信息
+        ///</summary>
+        private void button_ReadWifi_Click(object sender, EventArgs e)
+        {
+            if (!CommTool.IsOpen)
+            {
+                return;
+            }
+            Task.IsReadWifi = true;
+        }
+        #endregion
+
+        #region"设备处理"
+        ///<summary>
+        /// 执行置位的任务（先清标志）
+        ///</summary>
+        private void WifiHandle()
+        {
+            if (Task.IsReadWifi)
+            {
+                Task.IsReadWifi = false;
+                bool ok = Protocol.GetWifiInfo(BmsData.PackAddr);
+                this.Invoke(new EventHandler(delegate
+                {
+                    if (ok)
+                    {
+                        textBox_WifiMac.Text = WifiData.WifiMac;
+                        textBox_BluMac.Text = WifiData.BluMac;
+                        //SN带补齐的0
+                        textBox_WifiSN.Text = WifiData.SN.Replace("\0", "");
+                        textBox_WifiSignal.Text = WifiData.WifiSignalIntensity.ToString();
+                        textBox_WifiState.Text = WifiData.WifiConnectState.ToString();
+                        textBox_BluState.Text = WifiData.BluConnectState.ToString();
+                    }
+                    else
+                    {
+                        MessageBox.Show(csv.Language.GetLanguage("读取失败"));
+                    }
+                }));
+            }
+        }
+        #endregion
+
         #region"子线程函数"
         ///<summary>
         /// 页面后台处理：轮到本页面(this.Name)时执行，然后交还主任务
@@ -58,7 +122,7 @@ namespace WindowsFormsApplication1
                     {
                         if (CommTool.IsOpen)
                         {
-                            //页面处理：后续补充
+                            WifiHandle();
                         }
                         ThreadTask.GotoMain();
                     }
