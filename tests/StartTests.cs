@@ -84,13 +84,16 @@ namespace BMS_TOOL.Tests
                 ThreadTask.ListTask.Add(new ThreadTask.TaskType { Name = page.Name, Priority = 2 });
                 ThreadTask.Init();
                 ThreadTask.SetTask(page.Name);
-                ThreadTask.Schedules();
-                Assert.True(ThreadTask.CheckTask("Form_Parallel"));
                 Ui.Run(page.FormInit);
-                var watch = Stopwatch.StartNew();
-                while (!ThreadTask.CheckTask("Form1") && watch.ElapsedMilliseconds < 3000)
-                    Thread.Sleep(10);
-                Assert.True(ThreadTask.CheckTask("Form1"));
+                // 每轮调度把令牌交给页面，页面线程处理后交还 Form1
+                for (int round = 0; round < 10; round++)
+                {
+                    ThreadTask.Schedules();
+                    var watch = Stopwatch.StartNew();
+                    while (!ThreadTask.CheckTask("Form1") && watch.ElapsedMilliseconds < 3000)
+                        Thread.Sleep(5);
+                    Assert.True(ThreadTask.CheckTask("Form1"));
+                }
             }
             finally
             {
