@@ -242,10 +242,14 @@ namespace Sunny.UI
     }
 
     /// <summary>
-    /// 页面：普通 Form，由宿主设 TopLevel = false 后嵌入
+    /// 页面：无边框的 Form，由宿主设 TopLevel = false 后嵌入
     /// </summary>
     public class UIPage : Form
     {
+        public UIPage()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+        }
     }
     #endregion
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace BMS_TOOL.科信
 {
     /// <summary>
-    /// 老化状态与老化数据（列表的填充在后续议题）
+    /// 老化状态与老化数据（老化中由 Form_CymeRix 的页面线程读取各包填充）
     /// </summary>
     public static class Aging
     {

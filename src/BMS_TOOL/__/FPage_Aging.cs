@@ -231,7 +231,7 @@ namespace BMS_TOOL.科信
 
         private void uiButton_FilePath_Click(object sender, EventArgs e)
         {
-            Process.Start("explorer.exe", Application.StartupPath + @"\Monitoring Records\老化数据\");
+            Process.Start("explorer.exe", Path.Combine(Application.StartupPath, "Monitoring Records", "老化数据") + Path.DirectorySeparatorChar);
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ namespace BMS_TOOL.科信
                 }
                 // The timestamp goes down to the second, so two stops in the same second would
                 // target the same file.
-                string filePath = System.Windows.Forms.Application.StartupPath + @"\Monitoring Records\老化数据\" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + " 统计表.xls";
+                string filePath = Path.Combine(System.Windows.Forms.Application.StartupPath, "Monitoring Records", "老化数据", DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + " 统计表.xls");
                 // The header file is created first. Rows are appended only if that succeeded, and
                 // either outcome is reported in a message box.
                 if (CreatAgingXls(filePath))
