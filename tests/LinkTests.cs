@@ -101,9 +101,9 @@ namespace BMS_TOOL.Tests
             var refused = SyvivioCmd.SendCommand(1, 0x92, new byte[] { 0x00, 0xB9, 0x00, 0x01, 0x02, 0x00, 0x07 }, 12, 300, 1);
             Assert.True(refused.Item1);
             Assert.Equal(1, refused.Item2);
-            // 程序的标定写：先 EnableWrite 解锁
-            Assert.True(Tool.Call("SendCommandCalib", 1, 0xB9, new[] { 7, 0xFFFD }));
-            Assert.True(Tool.Call("SendCommandCalib", 1, 0xCA, new[] { 15 }));
+            // 程序的标定写（先 EnableWrite 解锁）发送真值，板子存与原始读数 3300/3301 mV、25.0℃ 的偏移
+            Assert.True(Tool.Call("SendCommandCalib", 1, 0xB9, new[] { 3307, 3298 }));
+            Assert.True(Tool.Call("SendCommandCalib", 1, 0xCA, new[] { 265 }));
             Assert.True(Tool.Call("GetAnalogHandle", BmsData.BmsMode, 1));
             Assert.Equal(3307, Pack1.Cell.Vol[0]);
             Assert.Equal(3298, Pack1.Cell.Vol[1]);

@@ -53,10 +53,20 @@ namespace BMS_TOOL.Tests
             }) { IsBackground = true }.Start();
         }
 
+        /// <summary>
+        /// 出现时自动取消关闭的对话框类型（如 Form1 启动时的注册和串口对话框）
+        /// </summary>
+        public static readonly List<Type> AutoClose = new List<Type>();
+
         static void CloseMessageBoxes()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
+                if (AutoClose.Contains(f.GetType()) && f.Modal)
+                {
+                    f.Close();
+                    continue;
+                }
                 var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text == null) continue;
                 lock (messages) messages.Add((string)text.GetValue(f));

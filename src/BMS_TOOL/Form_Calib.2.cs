@@ -816,13 +816,18 @@ namespace BMS_TOOL
                 if (assii.Substring(5, 1) == dalib_sum)
                 {
                     string inputpeg_date = this.textBox_calib_password.Text.Substring(0, 5);
-                    int inputpeg_date_16 = System.Convert.ToInt32(inputpeg_date,16);
+                    int inputpeg_date_16;
+                    //非16进制时为0，月份为0，下面按密码错误处理
+                    int.TryParse(inputpeg_date, System.Globalization.NumberStyles.AllowHexSpecifier, null, out inputpeg_date_16);
 
                     int year = inputpeg_date_16 / 10000+2000;
                     int month = (inputpeg_date_16%10000) / 100;
                     int day = (inputpeg_date_16%100);
 
-                    DateTime date = new DateTime(year, month, day, 23, 59, 59);
+                    //不存在的日期（如月份为0）保持最小日期，按密码错误处理
+                    DateTime date = DateTime.MinValue;
+                    if (month >= 1 && month <= 12 && day >= 1 && day <= DateTime.DaysInMonth(year, month))
+                        date = new DateTime(year, month, day, 23, 59, 59);
 
                     DateTime nowtime = DateTime.Now;
                     if (date > nowtime)

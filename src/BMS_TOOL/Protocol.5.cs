@@ -74,14 +74,11 @@ namespace BMS_TOOL
             int num = BmsData.Pack[pack_addr].Cell.Num - 16 > 0 ? BmsData.Pack[pack_addr].Cell.Num - 16 : 0;
             if (num > 0)
             {
-                // The requested count is the number of extra cells, but the loop below always
-                // reads four offsets. With fewer than four extra cells, the reply may be too short
-                // to index.
                 ret = SendCommandGetParam(pack_addr, 0x100, num, 300, 3);
                 if (ret.Item1 && ret.Item2 == 0)
                 {
                     int index = 1;
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < num; i++)
                     {
                         BmsData.Pack[pack_addr].Cell.Offset[16 + i] = (short)(ret.Item3[index++] * 256 + ret.Item3[index++]);
                     }
@@ -93,7 +90,7 @@ namespace BMS_TOOL
                 isOK2 = true;
             }
 
-            // Item1 covers the main block of offsets and Item2 covers cells 17 to 20. A caller can
+            // Item1 covers the main block of offsets and Item2 covers cells 17 and up. A caller can
             // tell a partial read from a full failure.
             return new Tuple<bool, bool>(isOK1, isOK2);
         }

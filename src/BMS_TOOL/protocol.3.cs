@@ -114,10 +114,10 @@ namespace BMS_TOOL
                 buf[ii++] = (byte)(regBuf.Length * 2);
                 for (int i = 0; i < regBuf.Length; i++)
                 {
-                    // Each value is sent as a 16-bit high byte then low byte, so values should be
-                    // in 0..65535.
-                    buf[ii++] = (byte)(regBuf[i] / 256);
-                    buf[ii++] = (byte)(regBuf[i] % 256);
+                    // Each value is sent as a 16-bit high byte then low byte; a negative value
+                    // goes out in two's complement (-100 as FF 9C).
+                    buf[ii++] = (byte)(regBuf[i] >> 8);
+                    buf[ii++] = (byte)regBuf[i];
                 }
 
                 Tuple<bool, byte, byte[]> tupe = SyvivioCmd.SendCommand(pack_addr, 0x92, buf, 12, 800, 3);

@@ -18,7 +18,7 @@ namespace BmsBoard
             #region 存储
             t[0x83] = r => ReadWords(r, r.Pack.Regs);
             t[0x90] = r => WriteWords(r, r.Pack.Regs);
-            t[0x92] = r => r.Pack.Unlocked ? WriteWords(r, r.Pack.Regs) : EfReply.Refuse();
+            t[0x92] = r => r.Pack.Unlocked ? Calibrate(r) : EfReply.Refuse();
             t[0xBD] = ReadBytes;
             t[0xBC] = WriteBytes;
             t[0xE0] = CasParam;
@@ -92,6 +92,21 @@ namespace BmsBoard
             int idx = Codec.Get16(r.Data, 0), num = Codec.Get16(r.Data, 2);
             if (r[4] != (byte)(2 * num) || r.Len != 5 + 2 * num || idx + num > store.Length) return EfReply.Refuse();
             for (int i = 0; i < num; i++) store[idx + i] = (ushort)Codec.Get16(r.Data, 5 + 2 * i);
+            return EfReply.Ok(r.Data.Take(4).ToArray());
+        }
+
+        /// <summary>0x92 标定：与 0x90 同格式，值为标准表测得的真值，板子存 偏移 = 真值 − 原始读数</summary>
+        static EfReply Calibrate(EfReq r)
+        {
+            if (r.Len < 5) return EfReply.Refuse();
+            int idx = Codec.Get16(r.Data, 0), num = Codec.Get16(r.Data, 2);
+            if (r[4] != (byte)(2 * num) || r.Len != 5 + 2 * num || idx + num > r.Pack.Regs.Length) return EfReply.Refuse();
+            for (int i = 0; i < num; i++)
+            {
+                int value = (short)Codec.Get16(r.Data, 5 + 2 * i);
+                int? raw = r.Pack.CalibRaw(idx + i);
+                r.Pack.Regs[idx + i] = (ushort)(raw.HasValue ? value - raw.Value : value);
+            }
             return EfReply.Ok(r.Data.Take(4).ToArray());
         }
 
@@ -343,7 +358,7 @@ namespace BmsBoard
             var temps = p.ValidCellTemps(p.Family == Family.HD35 || p.Family == Family.JZ30 ? 5 : 8);
             var d = new List<byte>();
             Codec.Put16(d, (int)Math.Round(p.PackV * 100));
-            Codec.Put16(d, (short)Math.Round(p.Current * 100));
+            Codec.Put16(d, (short)Math.Round(p.CurrentReported * 100));
             Codec.Put16(d, (int)Math.Round(p.Soc * 10));
             Codec.Put16(d, (int)Math.Round(p.RCapAh * 100));
             d.Add((byte)n);
@@ -365,7 +380,7 @@ namespace BmsBoard
                     Codec.Put16(d, p.Regs[100]);                    // 满充容量
                     d.AddRange(new byte[34]);                       // 解码器跳过的 34 字节
                     Temp01(d, p.BalTemp);
-                    Codec.Put32(d, (int)Math.Round(p.Current * 100));
+                    Codec.Put32(d, (int)Math.Round(p.CurrentReported * 100));
                     break;
                 case Family.JZ30:
                     Temp01(d, p.BalTemp);

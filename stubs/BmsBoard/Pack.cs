@@ -201,6 +201,26 @@ namespace BmsBoard
             int reg = i < 5 ? 0xCA + i : 0xD2 + (i - 4);
             return RawCellTemp[i] + (short)Regs[reg] / 10.0;
         }
+        /// <summary>上报电流 = 原始电流 + 静置/充电/放电偏移（0xB6/0xB7/0xB8，0.01A）</summary>
+        public double CurrentReported
+        {
+            get { return Current + (short)Regs[Current > 0 ? 0xB7 : Current < 0 ? 0xB8 : 0xB6] / 100.0; }
+        }
+
+        /// <summary>0x92 标定寄存器对应的原始读数（寄存器单位）；不是标定寄存器时为 null</summary>
+        public int? CalibRaw(int reg)
+        {
+            if (reg >= 0xB9 && reg <= 0xC8) return RawCellMv[reg - 0xB9];
+            if (reg >= 0x100 && reg < 0x110) return RawCellMv[reg - 0x100 + 16];
+            if (reg == 0xC9) return (int)Math.Round((PackV - (short)Regs[0xC9] / 100.0) * 100);
+            if (reg >= 0xCA && reg <= 0xCE) return (int)Math.Round(RawCellTemp[reg - 0xCA] * 10);
+            if (reg >= 0xD3 && reg <= 0xD5) return (int)Math.Round(RawCellTemp[reg - 0xD2 + 4] * 10);
+            if (reg == 0xCF) return (int)Math.Round(RawEnv * 10);
+            if (reg == 0xD0) return (int)Math.Round(RawMos * 10);
+            if (reg == 0xD1) return (int)Math.Round(RawInt * 10);
+            if (reg >= 0xB6 && reg <= 0xB8) return (int)Math.Round(Current * 100);
+            return null;
+        }
         public double EnvTemp { get { return RawEnv + (short)Regs[0xCF] / 10.0; } }
         public double MosTemp { get { return RawMos + (short)Regs[0xD0] / 10.0; } }
         public double IntTemp { get { return RawInt + (short)Regs[0xD1] / 10.0; } }
