@@ -2,11 +2,12 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 using BMS_TOOL;
+using WindowsApplication1;
 
 namespace WindowsFormsApplication1
 {
     /// <summary>
-    /// 串口选择界面（启动时模态显示，打开成功后CommTool.IsOpen=true）
+    /// 通讯选择界面：RS-485 串口或 CAN 适配器（启动时模态显示，打开成功后CommTool.IsOpen=true）
     /// </summary>
     public partial class Form_CommTool : Form
     {
@@ -18,10 +19,16 @@ namespace WindowsFormsApplication1
 
         #region 初始化
         ///<summary>
-        /// 初始化控件：串口列表、可选参数及默认值（取自CommTool.SerialInfo）
+        /// 初始化控件：通讯方式、串口列表、可选参数及默认值（取自CommTool.SerialInfo、CommTool.CanInfo）
         ///</summary>
         private void InitControl()
         {
+            //通讯方式
+            comboBox_link.Items.Clear();
+            comboBox_link.Items.Add("RS-485");
+            comboBox_link.Items.Add("CAN");
+            comboBox_link.SelectedIndex = CommTool.Name == "CAN" ? 1 : 0;
+
             //串口：列表只含COMn，可直接输入其他名称（如/dev/ttyUSB0）
             comboBox_port.Items.Clear();
             comboBox_port.Items.AddRange(SerialHelper.GetSerialPortList());
@@ -63,6 +70,36 @@ namespace WindowsFormsApplication1
                 comboBox_stopbits.Items.Add(stopBits);
             }
             comboBox_stopbits.SelectedItem = comboBox_stopbits.Items.Contains(CommTool.SerialInfo.StopBits) ? CommTool.SerialInfo.StopBits : StopBits.One;
+
+            //CAN设备类型
+            comboBox_candevice.Items.Clear();
+            comboBox_candevice.Items.AddRange(Enum.GetNames(typeof(CanDeviceType)));
+            comboBox_candevice.SelectedItem = nameof(CanDeviceType.VCI_USBCAN2);
+
+            //CAN波特率：CanBaudRate 去掉 BAUD_ 前缀，与设置文件的 "250K" 一致
+            comboBox_canbaud.Items.Clear();
+            foreach (string name in Enum.GetNames(typeof(CanBaudRate)))
+            {
+                comboBox_canbaud.Items.Add(name.Substring("BAUD_".Length));
+            }
+            comboBox_canbaud.SelectedItem = comboBox_canbaud.Items.Contains(CommTool.CanInfo.BaudRate ?? "") ? CommTool.CanInfo.BaudRate : "250K";
+
+            SetLinkEnabled();
+        }
+
+        ///<summary>
+        /// 只有所选通讯方式的参数可改
+        ///</summary>
+        private void SetLinkEnabled()
+        {
+            bool can = comboBox_link.SelectedIndex == 1;
+            comboBox_port.Enabled = !can;
+            comboBox_baud.Enabled = !can;
+            comboBox_parity.Enabled = !can;
+            comboBox_databits.Enabled = !can;
+            comboBox_stopbits.Enabled = !can;
+            comboBox_candevice.Enabled = can;
+            comboBox_canbaud.Enabled = can;
         }
 
         ///<summary>
@@ -72,6 +109,7 @@ namespace WindowsFormsApplication1
         {
             this.Load += Form_CommTool_Load;
             button_open.Click += button_open_Click;
+            comboBox_link.SelectedIndexChanged += comboBox_link_SelectedIndexChanged;
         }
         #endregion
 
@@ -85,10 +123,23 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// 打开串口
+        /// 切换通讯方式
+        /// </summary>
+        private void comboBox_link_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SetLinkEnabled();
+        }
+
+        /// <summary>
+        /// 打开串口或CAN
         /// </summary>
         private void button_open_Click(object sender, EventArgs e)
         {
+            if (comboBox_link.SelectedIndex == 1)
+            {
+                OpenCan();
+                return;
+            }
             string portName = comboBox_port.Text.Trim();
             int baudRate = (int)comboBox_baud.SelectedItem;
             Parity parity = (Parity)comboBox_parity.SelectedItem;
@@ -104,6 +155,7 @@ namespace WindowsFormsApplication1
                     SerialHelper.CloseSerialPort();
                     CommTool.IsOpen = false;
                 }
+                CanHelper.Close();
                 result = SerialHelper.OpenSerialPort(portName, baudRate, stopBits, parity, dataBits);
             }
             catch
@@ -126,6 +178,43 @@ namespace WindowsFormsApplication1
             else
             {
                 MessageBox.Show(csv.Language.GetLanguage("串口打开失败"));
+            }
+        }
+
+        /// <summary>
+        /// 打开CAN适配器
+        /// </summary>
+        private void OpenCan()
+        {
+            string baudRate = (string)comboBox_canbaud.SelectedItem;
+            bool result = false;
+            try
+            {
+                //先关闭已打开的链路
+                if (SerialHelper.SerialPortIsOpen())
+                {
+                    SerialHelper.CloseSerialPort();
+                }
+                CommTool.IsOpen = false;
+                CanDeviceType devType = (CanDeviceType)Enum.Parse(typeof(CanDeviceType), (string)comboBox_candevice.SelectedItem);
+                result = CanHelper.Open(devType, baudRate);
+            }
+            catch
+            {
+                //适配器接口库缺失等
+                result = false;
+            }
+
+            if (result)
+            {
+                CommTool.Name = "CAN";
+                CommTool.CanInfo.BaudRate = baudRate;
+                CommTool.IsOpen = true;
+                this.DialogResult = DialogResult.OK;
+            }
+            else
+            {
+                MessageBox.Show(csv.Language.GetLanguage("CAN打开失败"));
             }
         }
         #endregion

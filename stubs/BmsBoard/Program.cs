@@ -1,6 +1,6 @@
 // 电池管理板（设备）替身的一部分，供测试和 README 的启动命令使用。
 // 入口：打开伪终端、把从端链接到 --link 路径、按首字节分帧并应答；stdin 一行一条控制命令。
-// 用法：mono BmsBoard.exe [--link /tmp/ttyBMS] [--verbose] [--no-stdin]
+// 用法：mono BmsBoard.exe [--link /tmp/ttyBMS] [--verbose] [--no-stdin] [--can-port N [--can-rate 250K]]（CAN 见 Can.cs）
 //   --verbose   在 stderr 打印收发的帧
 //   --no-stdin  不读控制命令，一直运行到 Ctrl+C（手动和程序一起启动时用）
 using System;
@@ -208,7 +208,8 @@ namespace BmsBoard
                 if (args[i] == "--link" && i + 1 < args.Length) link = args[++i];
                 else if (args[i] == "--verbose") verbose = true;
                 else if (args[i] == "--no-stdin") noStdin = true;
-                else { Console.Error.WriteLine("usage: BmsBoard.exe [--link PATH] [--verbose] [--no-stdin]"); return 2; }
+                else if (Can.Option(args, ref i)) { }
+                else { Console.Error.WriteLine("usage: BmsBoard.exe [--link PATH] [--verbose] [--no-stdin] [--can-port N [--can-rate 250K]]"); return 2; }
             }
             var stdout = new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true };
             Console.SetOut(stdout);
@@ -218,6 +219,7 @@ namespace BmsBoard
             Pty pty;
             try { pty = Pty.Open(link); }
             catch (Exception e) { Console.Error.WriteLine(e.Message); return 1; }
+            if (!Can.Start(board)) { pty.Close(); return 1; }
 
             if (noStdin) Console.CancelKeyPress += (o, e) => { e.Cancel = true; stop = true; };
             else new Thread(() => ReadControl(board)) { IsBackground = true }.Start();
