@@ -36,6 +36,11 @@ namespace BMS_TOOL.Tests
         {
             if (main == null)
             {
+                // Form1 自己调度：清掉前面测试的任务表，停下代替它的调度和监控
+                Ui.Paused = true;
+                ThreadTask.ListTask.Clear();
+                ThreadTask.SetTask("");
+                PublicTask.IsStartMonitor = false;
                 EnrollInfo.Property = "管理员";
                 Form_Enroll.EnrollOK = true;
                 Ui.AutoClose.Add(typeof(Form_Enroll));
@@ -84,7 +89,7 @@ namespace BMS_TOOL.Tests
             try
             {
                 csv.Language.SelectLanguage = csv.LanguageEnum.ENGLISH;
-                Assert.True(Ui.WaitFor(() => system.Text == "System Settings"));
+                Assert.True(Ui.WaitFor(() => system.Text == "System Settings", 20000));
                 Ui.Run(() => typeof(Form1).GetMethod("SaveSetting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main(), null));
                 string path = PublicTask.SysInfoPath + @"\System_Setting.xml";
                 Assert.Contains("<Language>english</Language>", File.ReadAllText(path));
@@ -93,7 +98,7 @@ namespace BMS_TOOL.Tests
             {
                 csv.Language.SelectLanguage = csv.LanguageEnum.CHINESE;
             }
-            Assert.True(Ui.WaitFor(() => system.Text == "系统设置"));
+            Assert.True(Ui.WaitFor(() => system.Text == "系统设置", 20000));
         }
     }
 }

@@ -30,7 +30,7 @@ namespace BMS_TOOL.Tests
         {
             Assert.False(ProjectInfo.IsCheckPasswordOk(code));
             PublicTask.Init();
-            Assert.False(new Form_Enroll().CheckPassword(code, "caltalio"));
+            Assert.False(Ui.Run(() => new Form_Enroll().CheckPassword(code, "caltalio")));
             Assert.False(Form_Enroll.EnrollOK);
         }
 
@@ -104,18 +104,22 @@ namespace BMS_TOOL.Tests
         [Fact]
         public void FormSetSelfAutoScalesChildren()
         {
-            var panel = new Panel { Size = new Size(400, 300) };
-            var box = new Panel { Location = new Point(10, 20), Size = new Size(100, 50) };
-            var button = new Button { Location = new Point(5, 6), Size = new Size(30, 10) };
-            box.Controls.Add(button);
-            panel.Controls.Add(box);
-            var fa = new FormSetSelfAuto { _x = panel.Width, _y = panel.Height };
-            fa.setTag(panel);
-            panel.Size = new Size(800, 600);
-            fa.form_Resize(panel);
-            Assert.Equal(new Rectangle(20, 40, 200, 100), box.Bounds);
-            Assert.Equal(new Rectangle(10, 12, 60, 20), button.Bounds);
-            Assert.Equal(button.Font.Size, 2 * Convert.ToSingle(((string)button.Tag).Split(':')[4]), 1);
+            // 控件都在界面线程上创建和缩放（libgdiplus 不能多线程同时用）
+            Ui.Run(() =>
+            {
+                var panel = new Panel { Size = new Size(400, 300) };
+                var box = new Panel { Location = new Point(10, 20), Size = new Size(100, 50) };
+                var button = new Button { Location = new Point(5, 6), Size = new Size(30, 10) };
+                box.Controls.Add(button);
+                panel.Controls.Add(box);
+                var fa = new FormSetSelfAuto { _x = panel.Width, _y = panel.Height };
+                fa.setTag(panel);
+                panel.Size = new Size(800, 600);
+                fa.form_Resize(panel);
+                Assert.Equal(new Rectangle(20, 40, 200, 100), box.Bounds);
+                Assert.Equal(new Rectangle(10, 12, 60, 20), button.Bounds);
+                Assert.Equal(button.Font.Size, 2 * Convert.ToSingle(((string)button.Tag).Split(':')[4]), 1);
+            });
         }
 
         [Fact]

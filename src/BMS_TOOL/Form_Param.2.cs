@@ -433,7 +433,7 @@ namespace BMS_TOOL
                     // The reverse direction takes 17–32 as the count itself. Any other value
                     // counts the set bits in its low 16 bits, so a mask of 0x00FF shows 8 cells.
                     int value = Convert.ToInt32(textBox_p180.Text);
-                    if (value >= 17 && value <= 32)
+                    if (value >= 17 && value <= 32 && value != 31)//31是5节的掩码
                     {
                         textBox_CellNum.Text = value.ToString();
                     }
