@@ -82,6 +82,14 @@ namespace BMS_TOOL.Tests
             Assert.Same(system, Ui.Run(() => tabs.SelectedTab));
         }
 
+        /// <summary>
+        /// Form1 主线程每轮做的语言切换（直接调用，不等调度轮到它）
+        /// </summary>
+        static void ChangeLanguage()
+        {
+            typeof(Form1).GetMethod("ChangeLanguage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main(), null);
+        }
+
         [Fact]
         public void EnglishIsAppliedFromLanguagePackAndSaved()
         {
@@ -89,7 +97,8 @@ namespace BMS_TOOL.Tests
             try
             {
                 csv.Language.SelectLanguage = csv.LanguageEnum.ENGLISH;
-                Assert.True(Ui.WaitFor(() => system.Text == "System Settings", 20000));
+                ChangeLanguage();
+                Assert.Equal("System Settings", Ui.Run(() => system.Text));
                 Ui.Run(() => typeof(Form1).GetMethod("SaveSetting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main(), null));
                 string path = PublicTask.SysInfoPath + @"\System_Setting.xml";
                 Assert.Contains("<Language>english</Language>", File.ReadAllText(path));
@@ -97,8 +106,9 @@ namespace BMS_TOOL.Tests
             finally
             {
                 csv.Language.SelectLanguage = csv.LanguageEnum.CHINESE;
+                ChangeLanguage();
             }
-            Assert.True(Ui.WaitFor(() => system.Text == "系统设置", 20000));
+            Assert.Equal("系统设置", Ui.Run(() => system.Text));
         }
     }
 }

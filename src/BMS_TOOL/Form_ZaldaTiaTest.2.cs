@@ -173,7 +173,7 @@ namespace BMS_TOOL
                                 Task.IsSetFunc = false;
                                 button_hd_set_id.Enabled = true;
                                 button_hd_set_ip.Enabled = true;
-                                button_hd_set_func.Enabled = true;
+                                button_hd_set_func.Enabled = !ProjectInfo.IsFactoryTestMode();
                             }));
                         }
                     }
@@ -328,7 +328,7 @@ namespace BMS_TOOL
                     }
                     else
                     {
-                        MessageBox.Show(Language.GetLanguage("设置电池编码失败"));
+                        MessageBox.Show(Language.GetLanguage("设置失败"));
                     }
                 }));
                 Task.IsChangeCompany = false;

@@ -34,6 +34,9 @@ namespace BMS_TOOL
                 string setBatInfo_ErrorInfo = "";
                 DateTime s = DateTime.Now;
                 HdTestWatch.Restart();
+                // 每次测试重新取数，失败路径上传或保存的不是上一包的数据
+                HdTestData.BmsData = new HdTestData.BmsDataClass();
+                HdTestData.Init();
                 HdTestData.BmsData.StartTime = DateTime.Now;
 
                 // This method runs off the UI thread, so resetting the grid and reading the text
@@ -258,6 +261,8 @@ namespace BMS_TOOL
 
                         HdTestData.BmsData.Temp.MosTemp.Value = BmsData.Pack[BmsData.PackAddr].Temp.MosTemp.Value;
                         HdTestData.BmsData.Temp.MosTemp.IsValid = BmsData.Pack[BmsData.PackAddr].Temp.MosTemp.IsValid;
+                        HdTestData.BmsData.Temp.IntTemp.Value = BmsData.Pack[BmsData.PackAddr].Temp.IntTemp.Value;
+                        HdTestData.BmsData.Temp.IntTemp.IsValid = BmsData.Pack[BmsData.PackAddr].Temp.IntTemp.IsValid;
 
                         HdTestData.BmsData.Temp.MaxTemp = BmsData.Pack[BmsData.PackAddr].Temp.MaxTemp;
                         HdTestData.BmsData.Temp.MinTemp = BmsData.Pack[BmsData.PackAddr].Temp.MinTemp;
@@ -395,10 +400,8 @@ namespace BMS_TOOL
                             sendResult = Protocol.SetBuzzer(BmsData.PackAddr, false);
                             if (sendResult == true)
                             {
-
-                                FormBuzzerTest.ShowDialog();
-
-
+                                // 对话框在界面线程上模态显示
+                                Invoke(new EventHandler(delegate { FormBuzzerTest.ShowDialog(); }));
                             }
                             HdTestData.HdTestItem("测试蜂鸣器").IsHasTest = true;
                             // The operator's answer in the dialog is the verdict. A failed buzzer
@@ -621,7 +624,7 @@ namespace BMS_TOOL
                             {
                                 // Characters 15–20 of the ID are read as YYMMDD in the 2000s. For
                                 // example, "230415" becomes 2023-04-15. A short or non-numeric ID
-                                // lands in the catch block, which sets only the result text.
+                                // lands in the catch block, which fails the item.
                                 int Year = 2000 + int.Parse(HdTestData.BmsData.BatId.Substring(15, 2));
                                 int Month = int.Parse(HdTestData.BmsData.BatId.Substring(17, 2));
                                 int Day = int.Parse(HdTestData.BmsData.BatId.Substring(19, 2));
@@ -644,6 +647,7 @@ namespace BMS_TOOL
                             catch
                             {
                                 HdTestData.HdTestItem("测试编码日期差").Result = "编码日期解析出错";
+                                HdTestData.HdTestItem("测试编码日期差").IsOk = false;
 
                             }
                             HdTestData.HdTestItem("测试编码日期差").IsHasTest = true;
@@ -940,9 +944,10 @@ namespace BMS_TOOL
                     }
                     // End is reached only on ownership or read failures. The collected error text
                     // goes into the 485 item, and a missing battery ID is filled from the entered
-                    // one so the record still has an ID.
+                    // one so the record still has an ID. The run is NG even when 485 is not tested.
                     End:;
                     {
+                        result = false;
                         if (HdTestData.HdTestItem("测试485").IsTest)
                         {
                             HdTestData.HdTestItem("测试485").IsHasTest = true;

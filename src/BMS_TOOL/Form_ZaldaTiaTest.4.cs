@@ -25,13 +25,13 @@ namespace BMS_TOOL
                     ? ""
                     : HdTestData.HdTestItem("测试BMS状态").Result + "/";
                 // Only items with IsTest set count, and of those only the ones whose IsOk is false
-                // add their ErrorInfo, in list order. Example: status "A" plus failed items "B"
-                // and "C" give "A/B/C/" before trimming.
+                // add their name, in list order; the status item is already at the front. Example:
+                // status "A" plus failed items "B" and "C" give "A/B/C/" before trimming.
                 for (var t = 0; t < HdTestData.ListHdTestItem.Count; t++)
                 {
                     if (HdTestData.ListHdTestItem[t].IsTest)
                     {
-                        wrong += HdTestData.ListHdTestItem[t].IsOk ? "" : HdTestData.ListHdTestItem[t].ErrorInfo + "/";
+                        wrong += (HdTestData.ListHdTestItem[t].IsOk || HdTestData.ListHdTestItem[t].Name == "测试BMS状态") ? "" : HdTestData.ListHdTestItem[t].Item + "/";
                     }
                 }
 

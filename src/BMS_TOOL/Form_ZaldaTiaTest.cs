@@ -567,9 +567,12 @@ namespace BMS_TOOL
                 catch (Exception exc)
                 {
                     // A failure is shown on the UI thread through Invoke. The while loop then
-                    // carries on, so the same error can be reported again on later turns.
+                    // carries on; a test run that threw is ended so it is not run again.
+                    bool isTestGo = Task.IsTestGo;
+                    Task.IsTestGo = false;
                     this.Invoke(new EventHandler(delegate
                         {
+                            button_OnekeySet.Enabled |= isTestGo;
                             // Only the text after the last backslash of the stack trace is kept,
                             // which leaves the file name and line of the fault point.
                             MessageBox.Show(csv.Language.GetLanguage("空间名") + ":" + exc.Source + "；\n" + csv.Language.GetLanguage("方法名") + ":" + exc.TargetSite + "\n" + csv.Language.GetLanguage("故障点") + ":" + exc.StackTrace.Substring(exc.StackTrace.LastIndexOf("\\") + 1, (exc.StackTrace.Length - exc.StackTrace.LastIndexOf("\\") - 1)) + "\n" + csv.Language.GetLanguage("错误提示") + ":" + exc.Message);
