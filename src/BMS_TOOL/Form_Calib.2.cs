@@ -805,40 +805,11 @@ namespace BMS_TOOL
             //密码为6位
             else if (this.textBox_calib_password.Text.Length == 6)
             {
-                //输入的密码
-                string assii = this.textBox_calib_password.Text;
-                ushort sum = 0;
-                for (int i = 0; i < 5; i++)
-                    sum += System.Convert.ToChar(assii[i]);
-                sum += 5;
-
-                string dalib_sum = sum.ToString("X2").Substring(sum.ToString("X2").Length - 1, 1);
-                if (assii.Substring(5, 1) == dalib_sum)
+                //日期密码，规则同注册（ProjectInfo.IsCheckPasswordOk）
+                if (ProjectInfo.IsCheckPasswordOk(this.textBox_calib_password.Text))
                 {
-                    string inputpeg_date = this.textBox_calib_password.Text.Substring(0, 5);
-                    int inputpeg_date_16;
-                    //非16进制时为0，月份为0，下面按密码错误处理
-                    int.TryParse(inputpeg_date, System.Globalization.NumberStyles.AllowHexSpecifier, null, out inputpeg_date_16);
-
-                    int year = inputpeg_date_16 / 10000+2000;
-                    int month = (inputpeg_date_16%10000) / 100;
-                    int day = (inputpeg_date_16%100);
-
-                    //不存在的日期（如月份为0）保持最小日期，按密码错误处理
-                    DateTime date = DateTime.MinValue;
-                    if (month >= 1 && month <= 12 && day >= 1 && day <= DateTime.DaysInMonth(year, month))
-                        date = new DateTime(year, month, day, 23, 59, 59);
-
-                    DateTime nowtime = DateTime.Now;
-                    if (date > nowtime)
-                    {
-                        Form_Calib.Task.IsPassword = true;
-                        this.textBox_calib_password.Text = "";
-                    }
-                    else
-                    {
-                        MessageBox.Show(csv.Language.GetLanguage("密码错误"));
-                    }
+                    Form_Calib.Task.IsPassword = true;
+                    this.textBox_calib_password.Text = "";
                 }
                 else
                 {
