@@ -289,13 +289,14 @@ namespace BMS_TOOL.Tests
             Type(syvivio, "textBox_CasParam1", "1234");
             Type(syvivio, "textBox_CasParam2", "5678");
             Click(syvivio, "button_SetCasParam");
-            Assert.True(Ui.WaitFor(() => !Form_HistorySyvivio.Task.IsSetCasParam));
-            Assert.True(Ui.WaitFor(() => board.Send("reg 769") == "ok 5678"));
+            Assert.True(Ui.WaitMessage("设置成功"));
+            Assert.Equal("ok 5678", board.Send("reg 769"));
             Assert.Equal("ok 1234", board.Send("reg 768"));
-            // 读回：页面显示 GetCasParam 的返回值。它现在总是返回 0（Protocol.6.cs 丢弃应答），所以只等页面处理完，不比较值
+            // 读回：页面显示 GetCasParam 读到的 index 处的值
             Type(syvivio, "textBox_CasParam1", "");
             Click(syvivio, "button_GetCasParam");
             Assert.True(Ui.WaitFor(() => Find<TextBox>(syvivio, "textBox_CasParam1").Text != ""));
+            Assert.Equal("1234", Find<TextBox>(syvivio, "textBox_CasParam1").Text);
         }
     }
 }

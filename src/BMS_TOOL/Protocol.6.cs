@@ -274,7 +274,8 @@ namespace BMS_TOOL
             args = WindowsFormsApplication1.SyvivioCmd.SendCommand(pack_addr, 0xE0, new byte[] { 0x55, (byte)(index >> 8), (byte)(index >> 0), 0x00, 0x0A }, 150, 200);
             if (args.Item1 && (args.Item2 == 0))
             {
-
+                //应答同 0x83：字节数，其后为大端字；返回 index 处的字
+                return (args.Item3[1] << 8) + args.Item3[2];
             }
 
             return 0;
@@ -289,8 +290,8 @@ namespace BMS_TOOL
             args = WindowsFormsApplication1.SyvivioCmd.SendCommand(pack_addr, 0xE0, new byte[] { 0xAA, (byte)(index >> 8), (byte)(index >> 0), 0x00, 0x02, (byte)(param1 >> 8), (byte)(param1 >> 0), (byte)(param2 >> 8), (byte)(param2 >> 0) }, 150, 200);
             if (args.Item1 && (args.Item2 == 0))
             {
-
-
+                //板子应答即设置成功
+                return 1;
             }
             return 0;
         }

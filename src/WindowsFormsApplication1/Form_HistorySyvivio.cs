@@ -276,7 +276,7 @@ namespace WindowsFormsApplication1
                             if (Task.IsSetCasParam)
                             {
                                 Task.IsSetCasParam = false;
-                                Protocol.SetCasParam(BmsData.PackAddr, Task.CasIndex, Task.CasParam1, Task.CasParam2);
+                                ShowMessage(Protocol.SetCasParam(BmsData.PackAddr, Task.CasIndex, Task.CasParam1, Task.CasParam2) == 1 ? "设置成功" : "设置失败");
                             }
                         }
                         ThreadTask.GotoMain();

@@ -130,13 +130,13 @@ namespace BmsBoard
             return EfReply.Ok(r.Data.Take(4).ToArray());
         }
 
-        /// <summary>0xE0：读 55 idx 00 0A；写 AA idx 00 02 p1 p2（寄存器空间）</summary>
+        /// <summary>0xE0：读 55 idx 00 0A → [2num, regs BE]（同 0x83）；写 AA idx 00 02 p1 p2（寄存器空间）</summary>
         static EfReply CasParam(EfReq r)
         {
             if (r.Len == 5 && r.Is(0x55))
             {
                 int idx = Codec.Get16(r.Data, 1), num = Codec.Get16(r.Data, 3);
-                var d = new List<byte> { (byte)(idx >> 8), (byte)idx, (byte)num };
+                var d = new List<byte> { (byte)(2 * num) };
                 for (int i = 0; i < num; i++) Codec.Put16(d, r.Pack.Regs[(idx + i) & 0xFFFF]);
                 return EfReply.Ok(d);
             }
