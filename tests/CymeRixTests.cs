@@ -332,7 +332,7 @@ namespace BMS_TOOL.Tests
         [Fact]
         public void AgingRunCollectsEachPackJudgesAndWritesXls()
         {
-            board.Do("pack 2");
+            board.Do("pack 2", "reg 101 6000");
             SetAgingParams(new Dictionary<string, string>
             {
                 { "充电压差", "80" }, { "放电压差", "50" }, { "出厂最低电压", "40" }, { "出厂最高电压", "60" },
@@ -371,6 +371,7 @@ namespace BMS_TOOL.Tests
                 Assert.Equal(52.92, p2.PackVol);
                 Assert.Equal(80.0, p2.Soc);
                 Assert.Equal(1.5, p2.TempDelta);               // 电芯温度 25.0~26.5
+                Assert.Equal(60.0, BmsData.Pack[2].DesignCap);  // 每个包的设计容量读自该包
                 Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), p1.ProductionDate);
                 Assert.True(DateTime.Parse(p1.StartTime) >= begin.AddSeconds(-1));
             });

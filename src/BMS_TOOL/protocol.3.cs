@@ -140,9 +140,9 @@ namespace BMS_TOOL
         public static bool GetAnalogHandle(EnumBmsMode productVer, int pack_addr)
         {
             bool res = false;
-            // Design capacity is read from BmsData.PackAddr, while the NTC config is read from
-            // pack_addr. Both reads must succeed, or nothing is decoded and the result is false.
-            Tuple<bool, byte, byte[]> tupe = SendCommandGetParam(BmsData.PackAddr, 101, 1, 200, 3);
+            // Design capacity and the NTC config are both read from pack_addr. Both reads must
+            // succeed, or nothing is decoded and the result is false.
+            Tuple<bool, byte, byte[]> tupe = SendCommandGetParam(pack_addr, 101, 1, 200, 3);
             System.Threading.Thread.Sleep(20);
             Tuple<bool, byte, byte[]> tupe_ntc = SendCommandGetParam(pack_addr, 181, 1, 300, 3);
             if (tupe_ntc.Item1 && tupe_ntc.Item2 == 0 && tupe.Item1 && tupe.Item2 == 0)
