@@ -292,11 +292,13 @@ namespace BMS_TOOL.Tests
             Assert.True(Ui.WaitMessage("设置成功"));
             Assert.Equal("ok 5678", board.Send("reg 769"));
             Assert.Equal("ok 1234", board.Send("reg 768"));
-            // 读回：页面显示 GetCasParam 读到的 index 处的值
+            // 读回：页面显示 GetCasParam 读到的 index、index+1 处的值
             Type(syvivio, "textBox_CasParam1", "");
+            Type(syvivio, "textBox_CasParam2", "");
             Click(syvivio, "button_GetCasParam");
             Assert.True(Ui.WaitFor(() => Find<TextBox>(syvivio, "textBox_CasParam1").Text != ""));
             Assert.Equal("1234", Find<TextBox>(syvivio, "textBox_CasParam1").Text);
+            Assert.Equal("5678", Find<TextBox>(syvivio, "textBox_CasParam2").Text);
         }
     }
 }

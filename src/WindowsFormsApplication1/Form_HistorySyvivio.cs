@@ -267,10 +267,13 @@ namespace WindowsFormsApplication1
                             if (Task.IsGetCasParam)
                             {
                                 Task.IsGetCasParam = false;
+                                //参数1、参数2 为 index、index+1 处的值（同 SetCasParam）
                                 int value = Protocol.GetCasParam(BmsData.PackAddr, Task.CasIndex);
+                                int value2 = Protocol.GetCasParam(BmsData.PackAddr, Task.CasIndex + 1);
                                 this.Invoke((EventHandler)(delegate
                                 {
                                     textBox_CasParam1.Text = value.ToString();
+                                    textBox_CasParam2.Text = value2.ToString();
                                 }));
                             }
                             if (Task.IsSetCasParam)
