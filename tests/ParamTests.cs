@@ -36,8 +36,8 @@ namespace BMS_TOOL.Tests
                 Ui.Run(page.FormInit);
             }
             Ui.Select(page.Name);
-            // 配置字勾选框在“参数设置三”上（它们的 Visible 取决于所在标签页是否显示）
-            Ui.Run(() => page.tabControl_Param.SelectedTab = page.tabControl_Param.TabPages["tabPage13"]);
+            // 同页面打开时一样从第一个子页“参数设置一”开始（配置字勾选框在“参数设置三”上）
+            Ui.Run(() => page.tabControl_Param.SelectedIndex = 0);
             Ui.TakeMessages();
         }
 
@@ -161,6 +161,23 @@ namespace BMS_TOOL.Tests
             ClickAndWait(Get<Button>("button_params_set_batch"), "设置成功");
             foreach (int i in Entries)
                 Assert.Equal("p" + i + "=" + RawFor(i, 4000), "p" + i + "=" + Reg(i));
+        }
+
+        [Fact]
+        public void BitWordsFollowTheBoxesWhicheverSubTabIsShown()
+        {
+            // p115 的隐藏位（bit5~15）在设备上已置位，p113 的没有（写入时按置位发送）
+            board.Do("reg 110 9", "reg 111 2", "reg 112 17", "reg 113 2", "reg 114 5", "reg 115 65507");
+            ClickAndWait(Get<Button>("button_params_get_batch"));
+            Assert.Equal(new[] { "9", "2", "17", "2", "5", "65507" }, Ui.Run(() => Enumerable.Range(110, 6).Select(i => Box(i).Text).ToArray()));
+            // 到“参数设置三”勾一个功能位再批量写入：寄存器就是屏幕上的位
+            Ui.Run(() =>
+            {
+                page.tabControl_Param.SelectedTab = page.tabControl_Param.TabPages["tabPage13"];
+                page.list_function1[1].Checked = true;
+            });
+            ClickAndWait(Get<Button>("button_params_set_batch"), "设置成功");
+            Assert.Equal(new[] { 11, 2, 17, 65506, 5, 65507 }, Enumerable.Range(110, 6).Select(Reg).ToArray());
         }
 
         [Fact]

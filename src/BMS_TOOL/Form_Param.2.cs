@@ -41,29 +41,30 @@ namespace BMS_TOOL
                      Task.IsGetAllParam == true ||
                      Task.IsSetAllParam == true) || Task.IsRestoreFactory)
                     return;
-                // This must run before the visibility checks below. It rewrites p112/p113 first,
-                // and then they are blanked only if no visible protect1 box is checked.
+                // This must run before the checks below. It rewrites p112/p113 first, and then
+                // they are blanked only if no protect1 box the designer shows is checked.
                 UpdataParamToTextBox();
                 bool isfun = false;
                 bool isprt = false;
                 bool islvl = false;
                 bool isntc = false;
                 button_params_set_batch.Enabled = false;
-                // A group with no visible box checked has its text boxes blanked. The blank also
-                // fires their TextChanged handlers, which uncheck the visible boxes.
+                // A group with no shown box checked has its text boxes blanked (shown: not hidden
+                // by the designer, whichever sub-tab is on screen). The blank also fires their
+                // TextChanged handlers, which uncheck the shown boxes.
                 for (int i = 0; i < list_function1.Count; i++)
                 {
-                    if (list_function1[i].Visible && list_function1[i].Checked)
+                    if (!list_hidden.Contains(list_function1[i]) && list_function1[i].Checked)
                         isfun = true;
                 }
                 for (int i = 0; i < list_protect1.Count; i++)
                 {
-                    if (list_protect1[i].Visible && list_protect1[i].Checked)
+                    if (!list_hidden.Contains(list_protect1[i]) && list_protect1[i].Checked)
                         isprt = true;
                 }
                 for (int i = 0; i < list_warning1.Count; i++)
                 {
-                    if (list_warning1[i].Visible && list_warning1[i].Checked)
+                    if (!list_hidden.Contains(list_warning1[i]) && list_warning1[i].Checked)
                         islvl = true;
                 }
                 // NTC boxes may be null slots in the list. Only non-null ones are looked at, and
@@ -486,9 +487,9 @@ namespace BMS_TOOL
                 {
                     for (int i = 0; i < list_function1.Count; i++)
                     {
-                        // An empty p110 unchecks visible boxes only. A number sets every box,
-                        // visible or not.
-                        if (list_function1[i].Visible)
+                        // An empty p110 unchecks the boxes the designer shows only. A number sets
+                        // every box, hidden or not.
+                        if (!list_hidden.Contains(list_function1[i]))
                             list_function1[i].Checked = false;
                     }
                 }
@@ -589,7 +590,7 @@ namespace BMS_TOOL
             {
                 for (int i = 0; i < list_protect1.Count; i++)
                 {
-                    if (list_protect1[i].Visible)
+                    if (!list_hidden.Contains(list_protect1[i]))
                         list_protect1[i].Checked = false;
                 }
                 return;
@@ -637,7 +638,7 @@ namespace BMS_TOOL
                 {
                     for (int i = 0; i < list_warning1.Count; i++)
                     {
-                        if (list_warning1[i].Visible)
+                        if (!list_hidden.Contains(list_warning1[i]))
                             list_warning1[i].Checked = false;
                     }
                 }
@@ -660,7 +661,7 @@ namespace BMS_TOOL
             {
                 int datatemp = 0;
                 for (int i = 0; i < list_warning1.Count; i++)
-                    datatemp += list_warning1[i].Visible ? (list_warning1[i].Checked ? (1 << i) : 0) : (1 << i);
+                    datatemp += !list_hidden.Contains(list_warning1[i]) ? (list_warning1[i].Checked ? (1 << i) : 0) : (1 << i);
                 textBox_p114.Text = datatemp.ToString();
             }
         }
@@ -692,7 +693,7 @@ namespace BMS_TOOL
             {
                 int datatemp = 0;
                 for (int i = 0; i < list_warning2.Count; i++)
-                    datatemp += list_warning2[i].Visible ? (list_warning2[i].Checked ? (1 << i) : 0) : (1 << i);
+                    datatemp += !list_hidden.Contains(list_warning2[i]) ? (list_warning2[i].Checked ? (1 << i) : 0) : (1 << i);
                 textBox_p115.Text = datatemp.ToString();
             }
         }
@@ -943,13 +944,13 @@ namespace BMS_TOOL
             int datatemp = 0;
             for (int i = 0; i < list_protect1.Count; i++)
             {
-                datatemp = list_protect1[i].Visible ? (list_protect1[i].Checked ? datatemp + (1 << i) : datatemp) : datatemp + (1 << i);
+                datatemp = !list_hidden.Contains(list_protect1[i]) ? (list_protect1[i].Checked ? datatemp + (1 << i) : datatemp) : datatemp + (1 << i);
             }
             this.textBox_p112.Text = datatemp.ToString();
             datatemp = 0;
             for (int i = 0; i < list_protect2.Count; i++)
             {
-                datatemp = list_protect2[i].Visible ? (list_protect2[i].Checked ? datatemp + (1 << i) : datatemp) : datatemp + (1 << i);
+                datatemp = !list_hidden.Contains(list_protect2[i]) ? (list_protect2[i].Checked ? datatemp + (1 << i) : datatemp) : datatemp + (1 << i);
             }
             this.textBox_p113.Text = datatemp.ToString();
         }

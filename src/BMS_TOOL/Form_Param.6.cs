@@ -48,6 +48,10 @@ namespace BMS_TOOL
         public List<CheckBox> list_warning1 = new List<CheckBox>();
         public List<CheckBox> list_warning2 = new List<CheckBox>();
         public List<CheckBox> list_ntc = new List<CheckBox>();
+        /// <summary>
+        /// 设计器隐藏的配置字勾选框（未用的位，按置位处理），与当前显示哪个子页无关
+        /// </summary>
+        public List<CheckBox> list_hidden = new List<CheckBox>();
         private ToolTip toolTip_Show = new ToolTip();
         /// <summary>
         /// 对比用的参考参数（导入对比参数文件得到）
@@ -141,6 +145,21 @@ namespace BMS_TOOL
                 lists[k].Clear();
                 for (int i = 0; i < 16; i++)
                     lists[k].Add(GetControl<CheckBox>("checkBox_" + names[k] + "_" + i));
+            }
+            //Visible 还要看父控件（子页不显示时都为false），暂时移出父控件才只看勾选框自身的设置
+            list_hidden.Clear();
+            foreach (List<CheckBox> list in lists)
+            {
+                foreach (CheckBox box in list)
+                {
+                    Control parent = box.Parent;
+                    int index = parent.Controls.GetChildIndex(box);
+                    parent.Controls.Remove(box);
+                    if (!box.Visible)
+                        list_hidden.Add(box);
+                    parent.Controls.Add(box);
+                    parent.Controls.SetChildIndex(box, index);
+                }
             }
             //NTC配置（参数181）：下标 = 位号，同BmsData.SetNtcConfig
             list_ntc.Clear();
