@@ -61,8 +61,9 @@ namespace BMS_TOOL
             {
                 filePath = path;
                 fs = File.OpenRead(path);
-                // Replaces the in-memory workbook; the read stream stays open in fs until Close().
+                // Replaces the in-memory workbook; the read stream is closed once it is loaded.
                 workbook = new HSSFWorkbook(fs);
+                fs.Close();
                 // SheetNumber is set only here and does not follow sheets created later.
                 SheetNumber = workbook.NumberOfSheets;
                 flag = true;
@@ -97,9 +98,9 @@ namespace BMS_TOOL
                 MemoryStream ms = new System.IO.MemoryStream();
                 workbook.Write(ms);
                 byte[] buffer = ms.ToArray();
-                // The file is opened with OpenOrCreate and the stream is kept in fs, so only
-                // Close() releases it.
-                fs = new FileStream(filePath, FileMode.OpenOrCreate);
+                // The file is opened with Create, which truncates it, and the stream is kept in fs,
+                // so only Close() releases it.
+                fs = new FileStream(filePath, FileMode.Create);
                 fs.Write(buffer, 0, buffer.Length);
                 ms.Close();
                 fs.Flush();
@@ -121,13 +122,21 @@ namespace BMS_TOOL
         public DataTable GetSheetData(string path, string sheetName)
         {
             DataTable dataTable = new DataTable();
-            HSSFWorkbook hssfworkbook = new HSSFWorkbook(new FileStream(path, FileMode.Open));
+            HSSFWorkbook hssfworkbook;
+            using (FileStream stream = new FileStream(path, FileMode.Open))
+            {
+                hssfworkbook = new HSSFWorkbook(stream);
+            }
             ISheet sheet = hssfworkbook.GetSheet(sheetName);
             // LastRowNum is zero-based, hence <= to include the last row.
             for (int i = 0; i <= sheet.LastRowNum; i++)
             {
                 dataTable.Rows.Add();
                 IRow row = sheet.GetRow(i);
+                if (row == null)
+                {
+                    continue;
+                }
                 for (int j = 0; j < row.LastCellNum; j++)
                 {
                     // Columns are added on demand, so the table becomes as wide as the widest row.
@@ -354,9 +363,9 @@ namespace BMS_TOOL
                 {
                     ICell Cell = rowHeader.CreateCell(j, CellType.String);
                     object value = list[i].Cells[j].Value;
-                    // Every cell value is measured through ToString(), so no value in list may be
-                    // null.
-                    Size size = TextRenderer.MeasureText(list[i].Cells[j].Value.ToString(),font);
+                    // Every cell value is measured as text; a null value is measured as empty
+                    // text.
+                    Size size = TextRenderer.MeasureText(Convert.ToString(value),font);
                     if (col_length[j] < size.Width)
                     {
                         col_length[j] = size.Width;
@@ -477,7 +486,7 @@ namespace BMS_TOOL
                     for (int j = 0; j < list[i].Cells.Count; j++)
                     {
                         ICell Cell = rowHeader.CreateCell(j);
-                        string value = list[i].Cells[j].Value.ToString();
+                        string value = Convert.ToString(list[i].Cells[j].Value);
                         Size size = TextRenderer.MeasureText(value, font);
                         // Pixel width times 40 approximates 1/256-character units; widths only
                         // grow, so existing column widths are kept as the minimum.
