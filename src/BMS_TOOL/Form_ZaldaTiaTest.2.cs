@@ -82,9 +82,10 @@ namespace BMS_TOOL
             {
                 if (Task.IsSetBatID || Task.IsSetDtuIP || Task.IsSetFunc)
                 {
-                    // Only these modes carry a company name that can be checked. JZ30_V2 is not in
-                    // this list, although the handlers below include it.
-                    if (BmsData.BmsMode == EnumBmsMode.HD30_V1 ||
+                    // Only these modes carry a company name that can be checked. This list matches
+                    // the modes used by the handlers below.
+                    if (BmsData.BmsMode == EnumBmsMode.JZ30_V2 ||
+                        BmsData.BmsMode == EnumBmsMode.HD30_V1 ||
                         BmsData.BmsMode == EnumBmsMode.HD30_V2 ||
                         BmsData.BmsMode == EnumBmsMode.HD30_V3 ||
                         BmsData.BmsMode == EnumBmsMode.HD35_V1 ||
