@@ -223,6 +223,11 @@ namespace BMS_TOOL.Tests
             });
             Assert.Equal(BasicItems.OrderBy(x => x), shown.Item1.OrderBy(x => x));
             Assert.Equal("50~100", shown.Item2);
+
+            // 不测电池编码时，输入的编码不写进别的项的行
+            Configure(BasicItems.Skip(1).ToArray(), GoodStandards());
+            SetText("textBox_id", BoardId);
+            Assert.DoesNotContain(BoardId, Ui.Run(() => Get<DataGridView>(page, "dataGridView_hd_test_show").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).ToList()));
         }
 
         [Fact]

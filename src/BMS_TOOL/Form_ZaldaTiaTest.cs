@@ -342,7 +342,10 @@ namespace BMS_TOOL
             {
                 if (Form_TestHD.IsOK == true)
                 {
-                    dataGridView_hd_test_show.Rows[(HdTestData.HdTestItem("测试电池编码").Index)].Cells[1].Value = textBox_id.Text;
+                    if (HdTestData.HdTestItem("测试电池编码").IsTest == true)
+                    {
+                        dataGridView_hd_test_show.Rows[(HdTestData.HdTestItem("测试电池编码").Index)].Cells[1].Value = textBox_id.Text;
+                    }
                     // Restarting the one-shot timer on each change delays the automatic start
                     // until 1 s after the last change. A scanner burst therefore starts only one
                     // test. Codes of 5 characters or fewer never start it.
@@ -469,9 +472,12 @@ namespace BMS_TOOL
                             dataGridView_hd_test_show.Rows[(HdTestData.ListHdTestItem[row].Index)].Cells[1].Value = HdTestData.ListHdTestItem[row].Standards;
                         }
                     }
-                    // The "测试电池编码" item is expected to be among the enabled items; its row shows
-                    // the current battery code.
-                    dataGridView_hd_test_show.Rows[(HdTestData.HdTestItem("测试电池编码").Index)].Cells[1].Value = textBox_id.Text;
+                    // When the "测试电池编码" item is enabled, its row shows the current battery
+                    // code.
+                    if (HdTestData.HdTestItem("测试电池编码").IsTest == true)
+                    {
+                        dataGridView_hd_test_show.Rows[(HdTestData.HdTestItem("测试电池编码").Index)].Cells[1].Value = textBox_id.Text;
+                    }
                     // Reconfiguring resets the OK count for this session.
                     TestNumCnt = 0;
                     label_testCount.Text = "本次测试OK数量:0";

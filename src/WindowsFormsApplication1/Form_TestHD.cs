@@ -200,9 +200,6 @@ namespace WindowsFormsApplication1
                 {
                     dataGridView_standard.Rows[i].Cells[1].ReadOnly = readOnly && Array.IndexOf(OperatorFields, StandardTable[i, 0]) < 0;
                 }
-                // 页面把电池编码显示在此项的行，此项必须启用
-                dataGridView_item.Rows[0].Cells[2].Value = true;
-                dataGridView_item.Rows[0].Cells[2].ReadOnly = true;
                 ShowStandards();
             }
         }
