@@ -452,9 +452,8 @@ namespace BMS_TOOL
                     // which becomes 1000.00 after the division below. The shift is done in int, so
                     // a first byte of 0x80 or more gives a negative number.
                     dtmp = (rev[index++] << 24) + (rev[index++] << 16) + (rev[index++] << 8) + rev[index++];
-                    // The value is stored in Cur, replacing the current decoded above.
-                    History.Data.Cur = dtmp;
-                    History.Data.Cur /= 100;
+                    // The value is scaled here only. Cur keeps the current decoded above.
+                    dtmp /= 100;
                     History.Data.Mileage = (rev[index++] << 8) + rev[index++];
 
                     for (int z = 0; z < 8; z++)
