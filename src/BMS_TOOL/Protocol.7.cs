@@ -577,13 +577,12 @@ namespace BMS_TOOL
             bool ret = false;
             byte[] sendData = new byte[33];
             sendData[0] = 0xCC;
-            // Exactly 32 characters are copied with no length check; a shorter id throws
-            // IndexOutOfRangeException.
+            // The first 32 characters are copied; a shorter id is zero-padded.
             for (int i = 0; i < 32; i++)
             {
                 // Each char is cast to a byte, so only characters up to U+00FF go through
                 // unchanged.
-                sendData[1 + i] = (byte)(id[i]);
+                sendData[1 + i] = (i < id.Length) ? (byte)(id[i]) : (byte)0x00;
             }
 
             Tuple<bool, byte, byte[]> rt = SyvivioCmd.SendCommand(pack_addr, 0xD4, sendData, 8, 500, 3);
