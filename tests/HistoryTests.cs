@@ -150,6 +150,12 @@ namespace BMS_TOOL.Tests
             Read(page);
             Assert.Equal(2, Rows(page));
             Assert.Equal("一级告警", Cell(page, 0, "告警等级"));
+
+            // 禁止开启放电限流是第 9 个状态字节的 0x40
+            board.Do("alarm 8 6 on", "record run");
+            Open(page, "运行履历");
+            Read(page);
+            Assert.Contains("禁止开启放电限流", (string)Cell(page, 5, "状态"));
         }
 
         [Fact]
@@ -238,7 +244,7 @@ namespace BMS_TOOL.Tests
             Open(syvivio, "拓邦告警履历");
             Read(syvivio);
             Assert.Equal(2, Rows(syvivio));
-            Assert.Equal("一级告警", Cell(syvivio, 1, "告警等级"));
+            Assert.Equal("二级告警", Cell(syvivio, 1, "告警等级"));
             Open(syvivio, "拓邦运行履历");
             Read(syvivio);
             Assert.Equal(3, Rows(syvivio));

@@ -132,7 +132,7 @@ namespace BMS_TOOL
                     {
                         if (array2[z] == id)
                         {
-                            History.Data.WarningLevel = "一级告警";
+                            History.Data.WarningLevel = "二级告警";
                         }
                     }
 
@@ -426,7 +426,7 @@ namespace BMS_TOOL
                     {
                         if (array2[z] == id)
                         {
-                            History.Data.WarningLevel = "一级告警";
+                            History.Data.WarningLevel = "二级告警";
                         }
                     }
 

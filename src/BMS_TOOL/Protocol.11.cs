@@ -118,7 +118,7 @@ namespace BMS_TOOL
                     //发生的快照
                     History.Data.WarningLevel = "";
                     // A snapshot only gets a warning-level label when its code is in one of these
-                    // two lists. Both lists currently set the same label, and every other code
+                    // two lists. The second list sets the second level, and every other code
                     // keeps the empty string set just above.
                     int[] mode1 = new int[] { 0x2B, 0x33, 0x34, 0x6D };
                     int[] mode2 = new int[] { 0x37, 0x1B, 0x6c, 0x17, 0x18, 0x15, 0x16, 0x19, 0x1A, 0x29, 0x6e };
@@ -128,7 +128,7 @@ namespace BMS_TOOL
                     }
                     foreach (int i in mode2)
                     {
-                        if (i == mode) History.Data.WarningLevel = "一级告警";
+                        if (i == mode) History.Data.WarningLevel = "二级告警";
                     }
 
                     short tmpint;
@@ -293,7 +293,7 @@ namespace BMS_TOOL
                     History.Data.State.SetValue("电芯压差大告警", (tmpshort & 0x08) > 0);
                     History.Data.State.SetValue("MOS高温告警", (tmpshort & 0x10) > 0);
                     History.Data.State.SetValue("电芯超高温保护", (tmpshort & 0x20) > 0);
-                    History.Data.State.SetValue("禁止开启放电限流", (tmpshort & 0x20) > 0);
+                    History.Data.State.SetValue("禁止开启放电限流", (tmpshort & 0x40) > 0);
                     History.Data.State.SetValue("容量低保护", (tmpshort & 0x080) > 0);
 
                     tmpshort = rev[index++];
@@ -534,7 +534,7 @@ namespace BMS_TOOL
                 History.Data.State.SetValue("电芯压差大告警", (tmpshort & 0x08) > 0);
                 History.Data.State.SetValue("MOS高温告警", (tmpshort & 0x10) > 0);
                 History.Data.State.SetValue("电芯超高温保护", (tmpshort & 0x20) > 0);
-                History.Data.State.SetValue("禁止开启放电限流", (tmpshort & 0x20) > 0);
+                History.Data.State.SetValue("禁止开启放电限流", (tmpshort & 0x40) > 0);
                 History.Data.State.SetValue("容量低保护", (tmpshort & 0x080) > 0);
 
                 tmpshort = rev[index++];

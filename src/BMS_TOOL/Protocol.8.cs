@@ -479,7 +479,7 @@ namespace BMS_TOOL
                 }
 
                 // WarningLevel is reset for every data record. It stays empty unless the mode code
-                // is listed in A1 or B1. Both lists assign the same text.
+                // is listed in A1 (first level) or B1 (second level).
                 History.Data.WarningLevel = "";
 
                 int[] A1 = { 0x2B, 0x33, 0x34,0x6D };
@@ -503,7 +503,7 @@ namespace BMS_TOOL
                 {
                     if (B1[i] == a1)
                     {
-                        History.Data.WarningLevel = "一级告警";
+                        History.Data.WarningLevel = "二级告警";
                     }
                 }
 

@@ -142,7 +142,7 @@ namespace BMS_TOOL
                     for (int k = 0; k < AlarmLv1.Length; k++)
                     {
                         if (AlarmLv1[k] == alarmCode)
-                            History.Data.WarningLevel = "一级告警";
+                            History.Data.WarningLevel = "二级告警";
                     }
                     // Current is a signed big-endian value in hundredths. For example, 0xFF 0x38
                     // is -200 and becomes -2.00, and the cast to short is what keeps the sign.
@@ -294,7 +294,7 @@ namespace BMS_TOOL
                     History.Data.State.SetValue("电芯压差大告警", (t & 0x08) > 0);
                     History.Data.State.SetValue("MOS高温告警", (t & 0x10) > 0);
                     History.Data.State.SetValue("电芯超高温保护", (t & 0x20) > 0);
-                    History.Data.State.SetValue("禁止开启放电限流", (t & 0x20) > 0);
+                    History.Data.State.SetValue("禁止开启放电限流", (t & 0x40) > 0);
                     History.Data.State.SetValue("容量低保护", (t & 0x80) > 0);
                     t = rev[index++];
                     History.Data.State.SetValue("电芯压差大保护", (t & 0x01) > 0);
@@ -539,7 +539,7 @@ namespace BMS_TOOL
                     History.Data.State.SetValue("电芯压差大告警", (t & 0x08) > 0);
                     History.Data.State.SetValue("MOS高温告警", (t & 0x10) > 0);
                     History.Data.State.SetValue("电芯超高温保护", (t & 0x20) > 0);
-                    History.Data.State.SetValue("禁止开启放电限流", (t & 0x20) > 0);
+                    History.Data.State.SetValue("禁止开启放电限流", (t & 0x40) > 0);
                     History.Data.State.SetValue("容量低保护", (t & 0x80) > 0);
                     t = rev[index++];
                     History.Data.State.SetValue("电芯压差大保护", (t & 0x01) > 0);
