@@ -53,8 +53,8 @@ namespace BMS_TOOL
                 control.Size = new System.Drawing.Size(os_wid, os_hei);
                 //设置控件宽高保存
                 string[] arr2 = control.Tag.ToString().Split(new[] { ':' });
-                arr2[0] = os_wid.ToString();
-                arr2[1] = os_hei.ToString();
+                arr2[0] = width.ToString();
+                arr2[1] = height.ToString();
                 string str2 = "";
                 for (int i = 0; i < arr2.Length; i++)
                 {
