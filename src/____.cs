@@ -340,8 +340,11 @@ public class SerialHelper
     public static bool OpenSerialPort(string Comx, int uBaud, StopBits stop_bit, Parity uparity, int data_bits)
     {
         bool result = false;
-        // PortName cannot be changed while the port is open, so an open port makes this throw
-        // before the close below runs.
+        // PortName cannot be changed while the port is open, so an open port is closed first.
+        if (SerialHelper.serial_port.IsOpen)
+        {
+            SerialHelper.serial_port.Close();
+        }
         SerialHelper.serial_port.PortName = Comx;
         SerialHelper.serial_port.BaudRate = uBaud;
         SerialHelper.serial_port.StopBits = stop_bit;
