@@ -185,8 +185,8 @@ namespace csv
             }
             if (charByteCounter > 1)
             {
-                // A file that ends in the middle of a character throws instead of returning false.
-                throw new Exception("非预期的byte格式");
+                // A file that ends in the middle of a character is not UTF-8.
+                return false;
             }
             return true;
         }
