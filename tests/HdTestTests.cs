@@ -168,7 +168,7 @@ namespace BMS_TOOL.Tests
         [Fact]
         public void WritingCodeToOtherCompanysBatteryIsRefused()
         {
-            // 非管理员不能改别家电池的编码；错误的 4 位解锁码不改公司（J3）
+            // 非管理员不能改别家电池的编码；错误的 4 位解锁码不改公司
             EnrollInfo.Property = "供应商";
             SetBatteryCompany("othercorp");
             SetText("textBox_id", "HD5020240601000999");

@@ -241,7 +241,7 @@ namespace BMS_TOOL.Tests
         {
             Ui.Run(() =>
             {
-                // 电芯节数 5 → 掩码 31，节数仍为 5（S1）
+                // 电芯节数 5 → 掩码 31，节数仍为 5
                 Get<TextBox>("textBox_CellNum").Text = "5";
                 // 记录开始时间 → p162~164（BCD）
                 var start = Get<TextBox>("textBox_RecordStartTime");
