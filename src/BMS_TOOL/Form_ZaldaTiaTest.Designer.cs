@@ -22,7 +22,7 @@ namespace BMS_TOOL
 
         #region Windows 窗体设计器生成的代码
 
-        // 布局以 Form_ZaldaTiaTest.2.Designer.cs 为准（InitInterface 的坐标、结果列可见），此版不参与编译
+        // 布局以 Form_ZaldaTiaTest.Layout.Designer.cs 为准（InitInterface 的坐标、结果列可见），此版不参与编译
 #if ZALDATIA_DESIGNER_V1
         /// <summary>
         /// 设计器支持所需的方法 - 不要修改
