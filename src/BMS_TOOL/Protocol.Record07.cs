@@ -448,12 +448,9 @@ namespace BMS_TOOL
                     History.Data.Soh = (rev[index++] << 8) + rev[index++];
                     History.Data.ChgCnt = (rev[index++] << 8) + rev[index++];
                     History.Data.DsgCnt = (rev[index++] << 8) + rev[index++];
-                    // A big-endian 32-bit value. For example, 0x00 0x01 0x86 0xA0 gives 100000,
-                    // which becomes 1000.00 after the division below. The shift is done in int, so
-                    // a first byte of 0x80 or more gives a negative number.
+                    // A big-endian 32-bit value that no column shows. It is read only to move past
+                    // its four bytes; Cur keeps the current decoded above.
                     dtmp = (rev[index++] << 24) + (rev[index++] << 16) + (rev[index++] << 8) + rev[index++];
-                    // The value is scaled here only. Cur keeps the current decoded above.
-                    dtmp /= 100;
                     History.Data.Mileage = (rev[index++] << 8) + rev[index++];
 
                     for (int z = 0; z < 8; z++)
