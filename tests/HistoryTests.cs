@@ -216,7 +216,10 @@ namespace BMS_TOOL.Tests
             string path = Path.Combine(Path.GetTempPath(), "history-" + Guid.NewGuid().ToString("N") + ".xls");
             try
             {
+                // 覆盖更大的旧文件：旧文件的尾部不留下
+                File.WriteAllBytes(path, new byte[1 << 20]);
                 Assert.True(Ui.Run(() => page.ExportExcel(path)));
+                Assert.True(new FileInfo(path).Length < 1 << 20);
                 ISheet sheet = Sheet(path, "运行履历");
                 Ui.Run(() =>
                 {

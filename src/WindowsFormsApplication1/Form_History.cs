@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -56,11 +55,6 @@ namespace WindowsFormsApplication1
         /// </summary>
         public bool ExportExcel(string path)
         {
-            //ExcelHelper.Save 不截断已有文件，先删除
-            if (File.Exists(path))
-            {
-                File.Delete(path);
-            }
             ExcelHelper excel = new ExcelHelper();
             excel.CreatFile(path);
             excel.CreatISheet(Task.RecordType, dataGridView_history, false);

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using BMS_TOOL;
@@ -61,11 +60,6 @@ namespace WindowsFormsApplication1
         /// </summary>
         public bool ExportExcel(string path)
         {
-            //ExcelHelper.Save 不截断已有文件，先删除
-            if (File.Exists(path))
-            {
-                File.Delete(path);
-            }
             ExcelHelper excel = new ExcelHelper();
             excel.CreatFile(path);
             excel.CreatISheet(Task.RecordType, dataGridView_history, false);
