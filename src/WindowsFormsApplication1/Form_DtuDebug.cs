@@ -285,8 +285,7 @@ namespace WindowsFormsApplication1
             if (Task.IsSetDefaultProductID)
             {
                 Task.IsSetDefaultProductID = false;
-                //协议要求正好32个字符，不足补0
-                ShowResult(Protocol.SetDefaultProductID(addr, Task.DefaultProductID.PadRight(32, '\0')));
+                ShowResult(Protocol.SetDefaultProductID(addr, Task.DefaultProductID));
             }
             if (Task.IsSetNewProductID)
             {
