@@ -156,6 +156,12 @@ namespace BMS_TOOL.Tests
             Open(page, "运行履历");
             Read(page);
             Assert.Contains("禁止开启放电限流", (string)Cell(page, 5, "状态"));
+
+            // 第 8 个状态字节的 0x40/0x80 是环境温度放电/充电保护，不是环境高温保护
+            board.Do("alarm 8 6 off", "alarm 7 6 on", "record run", "alarm 7 7 on", "record run");
+            Read(page);
+            Assert.Equal("环境温度放电保护", Cell(page, 6, "保护"));
+            Assert.Equal("环境温度充电保护 环境温度放电保护", Cell(page, 7, "保护"));
         }
 
         [Fact]

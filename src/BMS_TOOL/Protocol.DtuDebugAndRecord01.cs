@@ -296,10 +296,8 @@ namespace BMS_TOOL
                 History.Data.State.SetValue("MOS温度保护", (b & 0x08) > 0);
                 History.Data.State.SetValue("放电MOS强制断开", (b & 0x10) > 0);
                 History.Data.State.SetValue("充电MOS强制断开", (b & 0x20) > 0);
-                History.Data.State.SetValue("环境高温保护", (b & 0x40) > 0);
-                // Both of the top two bits write the same key, so the final value for that key
-                // comes from bit 0x80.
-                History.Data.State.SetValue("环境高温保护", (b & 0x80) > 0);
+                History.Data.State.SetValue("环境温度放电保护", (b & 0x40) > 0);
+                History.Data.State.SetValue("环境温度充电保护", (b & 0x80) > 0);
 
                 for (int i = 0; i < 8; i++)
                 {
@@ -667,8 +665,8 @@ namespace BMS_TOOL
                 History.Data.State.SetValue("MOS温度保护", (b & 0x08) > 0);
                 History.Data.State.SetValue("放电MOS强制断开", (b & 0x10) > 0);
                 History.Data.State.SetValue("充电MOS强制断开", (b & 0x20) > 0);
-                History.Data.State.SetValue("环境高温保护", (b & 0x40) > 0);
-                History.Data.State.SetValue("环境高温保护", (b & 0x80) > 0);
+                History.Data.State.SetValue("环境温度放电保护", (b & 0x40) > 0);
+                History.Data.State.SetValue("环境温度充电保护", (b & 0x80) > 0);
 
                 // Bit 0x01 of this byte is not mapped to any state.
                 b = rev[index++];

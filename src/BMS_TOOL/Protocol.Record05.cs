@@ -286,8 +286,8 @@ namespace BMS_TOOL
                     History.Data.State.SetValue("MOS温度保护", (t & 0x08) > 0);
                     History.Data.State.SetValue("放电MOS强制断开", (t & 0x10) > 0);
                     History.Data.State.SetValue("充电MOS强制断开", (t & 0x20) > 0);
-                    History.Data.State.SetValue("环境高温保护", (t & 0x40) > 0);
-                    History.Data.State.SetValue("环境高温保护", (t & 0x80) > 0);
+                    History.Data.State.SetValue("环境温度放电保护", (t & 0x40) > 0);
+                    History.Data.State.SetValue("环境温度充电保护", (t & 0x80) > 0);
                     t = rev[index++];
                     History.Data.State.SetValue("电池低温保护", (t & 0x02) > 0);
                     History.Data.State.SetValue("电池高温保护", (t & 0x04) > 0);
@@ -531,8 +531,8 @@ namespace BMS_TOOL
                     History.Data.State.SetValue("MOS温度保护", (t & 0x08) > 0);
                     History.Data.State.SetValue("放电MOS强制断开", (t & 0x10) > 0);
                     History.Data.State.SetValue("充电MOS强制断开", (t & 0x20) > 0);
-                    History.Data.State.SetValue("环境高温保护", (t & 0x40) > 0);
-                    History.Data.State.SetValue("环境高温保护", (t & 0x80) > 0);
+                    History.Data.State.SetValue("环境温度放电保护", (t & 0x40) > 0);
+                    History.Data.State.SetValue("环境温度充电保护", (t & 0x80) > 0);
                     t = rev[index++];
                     History.Data.State.SetValue("电池低温保护", (t & 0x02) > 0);
                     History.Data.State.SetValue("电池高温保护", (t & 0x04) > 0);

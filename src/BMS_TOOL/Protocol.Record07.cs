@@ -275,8 +275,8 @@ namespace BMS_TOOL
                     History.Data.State.SetValue("MOS温度保护", (val & 8) > 0);
                     History.Data.State.SetValue("放电MOS强制断开", (val & 0x10) > 0);
                     History.Data.State.SetValue("充电MOS强制断开", (val & 0x20) > 0);
-                    History.Data.State.SetValue("环境高温保护", (val & 0x40) > 0);
-                    History.Data.State.SetValue("环境高温保护", (val & 0x80) > 0);
+                    History.Data.State.SetValue("环境温度放电保护", (val & 0x40) > 0);
+                    History.Data.State.SetValue("环境温度充电保护", (val & 0x80) > 0);
                     val = rev[index++];
                     History.Data.State.SetValue("电池低温保护", (val & 2) > 0);
                     History.Data.State.SetValue("电池高温保护", (val & 4) > 0);
@@ -561,8 +561,8 @@ namespace BMS_TOOL
                     History.Data.State.SetValue("MOS温度保护", (val & 8) > 0);
                     History.Data.State.SetValue("放电MOS强制断开", (val & 0x10) > 0);
                     History.Data.State.SetValue("充电MOS强制断开", (val & 0x20) > 0);
-                    History.Data.State.SetValue("环境高温保护", (val & 0x40) > 0);
-                    History.Data.State.SetValue("环境高温保护", (val & 0x80) > 0);
+                    History.Data.State.SetValue("环境温度放电保护", (val & 0x40) > 0);
+                    History.Data.State.SetValue("环境温度充电保护", (val & 0x80) > 0);
                     val = rev[index++];
                     History.Data.State.SetValue("电池低温保护", (val & 2) > 0);
                     History.Data.State.SetValue("电池高温保护", (val & 4) > 0);

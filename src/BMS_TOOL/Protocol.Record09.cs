@@ -280,11 +280,8 @@ namespace BMS_TOOL
                     History.Data.State.SetValue("MOS温度保护", (tmpshort & 0x08) > 0);
                     History.Data.State.SetValue("放电MOS强制断开", (tmpshort & 0x10) > 0);
                     History.Data.State.SetValue("充电MOS强制断开", (tmpshort & 0x20) > 0);
-                    // Both bit 6 and bit 7 write the same name. Only bit 7 decides the final
-                    // value, and it also overwrites what was set earlier for this name from the
-                    // byte before.
-                    History.Data.State.SetValue("环境高温保护", (tmpshort & 0x40) > 0);
-                    History.Data.State.SetValue("环境高温保护", (tmpshort & 0x80) > 0);
+                    History.Data.State.SetValue("环境温度放电保护", (tmpshort & 0x40) > 0);
+                    History.Data.State.SetValue("环境温度充电保护", (tmpshort & 0x80) > 0);
 
                     tmpshort = rev[index++];
                     // Bit 0 of this byte is not read. Bit 5 drives two different names.
@@ -525,8 +522,8 @@ namespace BMS_TOOL
                 History.Data.State.SetValue("MOS温度保护", (tmpshort & 0x08) > 0);
                 History.Data.State.SetValue("放电MOS强制断开", (tmpshort & 0x10) > 0);
                 History.Data.State.SetValue("充电MOS强制断开", (tmpshort & 0x20) > 0);
-                History.Data.State.SetValue("环境高温保护", (tmpshort & 0x40) > 0);
-                History.Data.State.SetValue("环境高温保护", (tmpshort & 0x80) > 0);
+                History.Data.State.SetValue("环境温度放电保护", (tmpshort & 0x40) > 0);
+                History.Data.State.SetValue("环境温度充电保护", (tmpshort & 0x80) > 0);
 
                 tmpshort = rev[index++];
                 History.Data.State.SetValue("电池低温保护", (tmpshort & 0x02) > 0);

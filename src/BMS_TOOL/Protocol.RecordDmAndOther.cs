@@ -133,8 +133,8 @@ namespace BMS_TOOL
                 History.Data.State.SetValue("MOS温度保护", (status & 8) > 0);
                 History.Data.State.SetValue("放电MOS强制断开", (status & 0x10) > 0);
                 History.Data.State.SetValue("充电MOS强制断开", (status & 0x20) > 0);
-                History.Data.State.SetValue("环境高温保护", (status & 0x40) > 0);
-                History.Data.State.SetValue("环境高温保护", (status & 0x80) > 0);
+                History.Data.State.SetValue("环境温度放电保护", (status & 0x40) > 0);
+                History.Data.State.SetValue("环境温度充电保护", (status & 0x80) > 0);
 
                 // Seven temperature bytes follow. A byte whose signed value is below -53 (0x80 to
                 // 0xCA) keeps its unsigned value of 128 to 202, so 0xC0 gives 192. Any other byte
@@ -320,8 +320,8 @@ namespace BMS_TOOL
                 History.Data.State.SetValue("MOS温度保护", (status & 8) > 0);
                 History.Data.State.SetValue("放电MOS强制断开", (status & 0x10) > 0);
                 History.Data.State.SetValue("充电MOS强制断开", (status & 0x20) > 0);
-                History.Data.State.SetValue("环境高温保护", (status & 0x40) > 0);
-                History.Data.State.SetValue("环境高温保护", (status & 0x80) > 0);
+                History.Data.State.SetValue("环境温度放电保护", (status & 0x40) > 0);
+                History.Data.State.SetValue("环境温度充电保护", (status & 0x80) > 0);
 
                 // This reads eight temperatures, one more than the DM layout, so everything after
                 // them moves by one byte. The same signed and unsigned rule applies.
