@@ -294,6 +294,14 @@ namespace BMS_TOOL.Tests
             {
                 File.Delete(path);
             }
+
+            // 时间不是有效日期（月 0x13）的记录也读入，时间记为固定值
+            board.Do("cas add 01 241301120000");
+            Click(syvivio, "button_ReadCas");
+            Assert.True(Done(syvivio));
+            Assert.Empty(Ui.TakeMessages());
+            Assert.Equal(4, Rows(syvivio, "dataGridView_cas"));
+            Assert.Equal("2019-10-01 00:00:00", Ui.Run(() => Grid(syvivio, "dataGridView_cas").Rows[3].Cells[1].Value));
         }
 
         [Fact]

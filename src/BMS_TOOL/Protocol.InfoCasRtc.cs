@@ -553,10 +553,15 @@ namespace BMS_TOOL
                     + " " + args.Item3[i++].ToString("X2") + ":" + args.Item3[i++].ToString("X2") + ":" + args.Item3[i++].ToString("X2") + "\r\n";
                 // The voltage is a big-endian word in hundredths: 5120 shows as 51.2.
                 str += "最高电池总压：" + (((args.Item3[i++] << 8) + args.Item3[i++]) / 100.0).ToString() + "";
-                // DateTime.Parse throws if the six bytes after the voltage do not form a valid
-                // date, for example 0x13 as the month.
-                History.Data.Time = DateTime.Parse("20" + args.Item3[i++].ToString("X2") + "-" + args.Item3[i++].ToString("X2") + "-" + args.Item3[i++].ToString("X2")
-                    + " " + args.Item3[i++].ToString("X2") + ":" + args.Item3[i++].ToString("X2") + ":" + args.Item3[i++].ToString("X2"));
+                // A time that is no valid date, for example 0x13 as the month, is replaced with
+                // the same fixed value as in the history records.
+                try
+                {
+                    History.Data.Time = DateTime.Parse("20" + args.Item3[i++].ToString("X2") + "-" + args.Item3[i++].ToString("X2") + "-" + args.Item3[i++].ToString("X2")
+                        + " " + args.Item3[i++].ToString("X2") + ":" + args.Item3[i++].ToString("X2") + ":" + args.Item3[i++].ToString("X2"));
+                }
+                catch { History.Data.Time = DateTime.Parse("2019-10-01 00:00:00"); }
+                return true;
             }
             else
             {

@@ -345,11 +345,7 @@ namespace WindowsFormsApplication1
             }));
             for (int i = 0; (i < num) && !Task.IsStopRead; i++)
             {
-                //GetCasRecord 总是返回false，以是否写入了时间判断读到记录
-                DateTime none = new DateTime();
-                History.Data.Time = none;
-                Protocol.GetCasRecord(addr, i);
-                if (History.Data.Time == none)
+                if (!Protocol.GetCasRecord(addr, i))
                 {
                     return false;
                 }

@@ -8,7 +8,7 @@ using System.Linq;
 namespace BmsBoard
 {
     /// <summary>一条记录：时间、事件码、当时的读数快照</summary>
-    class Record
+    partial class Record
     {
         public DateTime Time;
         public byte Code;
