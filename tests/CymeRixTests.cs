@@ -430,6 +430,28 @@ namespace BMS_TOOL.Tests
         }
 
         [Fact]
+        public void AgingStoppedWhileLinkClosedWritesReportAtOnce()
+        {
+            SetAgingParams(new Dictionary<string, string>());
+            var start = Find<Button>(AgingPage, "uiButton_AgingStart");
+            DateTime begin = DateTime.Now.AddSeconds(-1);
+            Ui.Run(() => start.PerformClick());
+            CommTool.IsOpen = false;
+            try
+            {
+                // 连接关着结束老化：报告马上生成，不等下次打开（那时可能已开始新的老化）
+                Ui.Run(() => start.PerformClick());
+                Assert.True(Ui.WaitMessage("保存老化数据成功", 15000));
+            }
+            finally
+            {
+                CommTool.IsOpen = true;
+                foreach (string f in Directory.GetFiles(Path.Combine(Application.StartupPath, "Monitoring Records", "老化数据"), "* 统计表.xls"))
+                    if (File.GetLastWriteTime(f) >= begin) File.Delete(f);
+            }
+        }
+
+        [Fact]
         public void WrongPasswordKeepsSchemeLocked()
         {
             var dlg = OpenScheme();

@@ -235,8 +235,8 @@ namespace BMS_TOOL.科信
         }
 
         /// <summary>
-        /// Worker loop. Every 10 ms it refreshes the grid and builds the report, but only while
-        /// CommTool.IsOpen is true.
+        /// Worker loop. Every 10 ms it refreshes the grid while CommTool.IsOpen is true, and
+        /// builds a pending report whether the link is open or not.
         /// </summary>
         private void Thread_Main_Handle()
         {
@@ -249,9 +249,10 @@ namespace BMS_TOOL.科信
                         // The refresh runs before the report step within one pass, so a pending
                         // report sees the latest list.
                         ShowAgingDataHandle();
-                        CreatAgingDataHandle();
 
                     }
+                    // 报告只用内存中的数据，不等连接打开，以免新的老化开始后才生成
+                    CreatAgingDataHandle();
                     Thread.Sleep(10);
                 }
                 catch (Exception ex)
