@@ -452,24 +452,32 @@ namespace BMS_TOOL.Tests
         }
 
         [Fact]
-        public void WrongPasswordKeepsSchemeLocked()
+        public void SchemeUnlocksOnlyWithTheConfiguredPassword()
         {
+            // 修改参数的密码取自本地配置
+            var ini = new IniFile(LocalIni);
+            ini.Write("测试方案", "密码", "2468");
+            ini.UpdateFile();
             var dlg = OpenScheme();
-            Post(Find<Button>(dlg, "uiSymbolButton_Set"));
-            var pw = WaitForm<Form>(f => f.Text == "请输入密码：");
-            Ui.Run(() =>
+            foreach (string entry in new[] { "0000", "2468" })
             {
-                pw.Controls.OfType<TextBox>().Single().Text = "0000";
-                pw.Controls.OfType<Button>().Single(b => b.Text == "确定").PerformClick();
-            });
-            Assert.True(Ui.WaitFor(() => !pw.Visible));
-            Ui.Run(() =>
-            {
-                Assert.False(Find<UIPanel>(dlg, "uiPanel_TestParam").Enabled);
-                Assert.False(Find<Button>(dlg, "uiSymbolButton_Export").Enabled);
-                Assert.False((bool)typeof(FPage_TestParam).GetField("IsSet", Any).GetValue(dlg));
-                Assert.Equal("当前方案:未命名", dlg.Text);
-            });
+                Post(Find<Button>(dlg, "uiSymbolButton_Set"));
+                var pw = WaitForm<Form>(f => f.Text == "请输入密码：" && f.Visible);
+                Ui.Run(() =>
+                {
+                    pw.Controls.OfType<TextBox>().Single().Text = entry;
+                    pw.Controls.OfType<Button>().Single(b => b.Text == "确定").PerformClick();
+                });
+                Assert.True(Ui.WaitFor(() => !pw.Visible));
+                bool unlocked = entry == "2468";
+                Ui.Run(() =>
+                {
+                    Assert.Equal(unlocked, Find<UIPanel>(dlg, "uiPanel_TestParam").Enabled);
+                    Assert.Equal(unlocked, (bool)typeof(FPage_TestParam).GetField("IsSet", Any).GetValue(dlg));
+                    Assert.False(Find<Button>(dlg, "uiSymbolButton_Export").Enabled);
+                    Assert.Equal("当前方案:未命名", dlg.Text);
+                });
+            }
             Assert.Empty(Ui.TakeMessages());
             Close(dlg);
         }

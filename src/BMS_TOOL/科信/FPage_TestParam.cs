@@ -215,7 +215,9 @@ namespace BMS_TOOL.科信
             // message.
             if (UIInputDialog.ShowInputPasswordDialog(this, ref temp, true, "请输入密码：", false, 1000))
             {
-                if (temp == "123456")
+                // 密码在本地配置（测试方案/密码）中可改，未设置时为 123456
+                string configPath = Directory.Exists("D:\\") ? @"D:\CymeRixConfig\TestParam.ini" : @"C:\CymeRixConfig\TestParam.ini";
+                if (temp == new IniFile(configPath).ReadString("测试方案", "密码", "123456"))
                 {
                     uiPanel_TestParam.Enabled = true;
                     IsSet = true;
